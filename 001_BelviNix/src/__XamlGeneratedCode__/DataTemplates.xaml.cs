@@ -1,0 +1,2351 @@
+namespace __XamlGeneratedCode__
+{
+    public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary
+    {
+        /// <summary>
+        /// Registers templates under string keys before the selector resolves them by key, so
+        /// definition order matters.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+        private void InitializeComponent()
+        {
+            global::BelviNix.Converters.TextLenghtConverter @__that__1 =
+(new global::BelviNix.Converters.TextLenghtConverter());
+            global::Microsoft.Maui.Controls.ControlTemplate ControlTemplate1 =
+(new global::Microsoft.Maui.Controls.ControlTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate1 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate2 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate3 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate4 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate5 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate6 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate7 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate8 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.ControlTemplate ControlTemplate2 =
+(new global::Microsoft.Maui.Controls.ControlTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate10 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate11 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate12 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate13 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate14 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate15 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.DataTemplate DataTemplate16 =
+(new global::Microsoft.Maui.Controls.DataTemplate());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension1 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension2 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension3 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension4 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension5 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension6 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension7 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension8 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension9 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension10 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension11 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension12 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension13 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension14 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector @__that__2 =
+(new global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector());
+            __Type413AA28C9D227895 @__that__3 =
+(__Type413AA28C9D227895)this;
+            global::Microsoft.Maui.Controls.Internals.NameScope scope0 =
+(new global::Microsoft.Maui.Controls.Internals.NameScope());
+            @__that__3.Add((global::System.String)"TextLenghtConverter",
+(object)@__that__1);
+            global::Microsoft.Maui.Controls.ControlTemplate __item0 =
+ControlTemplate1;
+            __Type413AA28C9D227895.bh __item1 =
+(new __Type413AA28C9D227895.bh());
+            __item1._scope0 = scope0;
+            __item1._scope1 = scope0;
+            __item1._scope2 = scope0;
+            __item1._scope3 = scope0;
+            __item1._scope4 = scope0;
+            __item1._scope5 = scope0;
+            __item1._scope6 = scope0;
+            __item1._scope7 = scope0;
+            __item1._scope8 = scope0;
+            __item1._scope9 = scope0;
+            __item1._scope10 = scope0;
+            __item1._scope11 = scope0;
+            __item1._scope12 = scope0;
+            __item1._scope13 = scope0;
+            __item1._scope14 = scope0;
+            __item1._scope15 = scope0;
+            __item1._scope16 = scope0;
+            __item1._scope17 = scope0;
+            __item1._scope18 = scope0;
+            __item1._scope19 = scope0;
+            __item1._scope20 = scope0;
+            __item1._scope21 = scope0;
+            __item1._scope22 = scope0;
+            __item1._scope23 = scope0;
+            __item1._scope24 = scope0;
+            __item1._scope25 = scope0;
+            __item1._scope26 = scope0;
+            __item1._scope27 = scope0;
+            __item1._scope28 = scope0;
+            __item1._scope29 = scope0;
+            __item1._scope30 = scope0;
+            __item1._scope31 = scope0;
+            __item1._scope32 = scope0;
+            __item1._scope33 = scope0;
+            __item1._scope34 = scope0;
+            __item1._scope35 = scope0;
+            __item1._scope36 = scope0;
+            __item1._scope37 = scope0;
+            __item1._scope38 = scope0;
+            __item1._scope39 = scope0;
+            __item1._scope40 = scope0;
+            __item1._scope41 = scope0;
+            __item1._scope42 = scope0;
+            __item1._scope43 = scope0;
+            __item1._scope44 = scope0;
+            __item1._scope45 = scope0;
+            __item1._scope46 = scope0;
+            __item1._scope47 = scope0;
+            __item1._scope48 = scope0;
+            __item1._scope49 = scope0;
+            __item1._scope50 = scope0;
+            __item1._scope51 = scope0;
+            __item1._scope52 = scope0;
+            __item1._scope53 = scope0;
+            __item1._scope54 = scope0;
+            __item1._scope55 = scope0;
+            __item1._scope56 = scope0;
+            __item1._scope57 = scope0;
+            __item1._scope58 = scope0;
+            __item1._scope59 = scope0;
+            __item1._scope60 = scope0;
+            __item1._scope61 = scope0;
+            __item1._scope62 = scope0;
+            __item1._scope63 = scope0;
+            __item1._scope64 = scope0;
+            __item1._scope65 = scope0;
+            __item1._scope66 = scope0;
+            __item1._scope67 = scope0;
+            __item1._scope68 = scope0;
+            __item1._scope69 = scope0;
+            __item1._scope70 = scope0;
+            __item1._scope71 = scope0;
+            __item1._scope72 = scope0;
+            __item1._scope73 = scope0;
+            __item1._scope74 = scope0;
+            __item1._scope75 = scope0;
+            __item1._scope76 = scope0;
+            __item1._scope77 = scope0;
+            __item1._scope78 = scope0;
+            __item1._scope79 = scope0;
+            __item1._scope80 = scope0;
+            __Type413AA28C9D227895.bh __item2 =
+__item1;
+            object[] __item3 =
+new object[0 +
+2];
+            __item3[0] = ControlTemplate1;
+            __item3[1] = @__that__3;
+            __item2.parentValues = __item3;
+            __Type413AA28C9D227895.bh __item4 =
+__item2;
+            __Type413AA28C9D227895.bh __item5 =
+__item4;
+            __item5.root = @__that__3;
+            __item0.LoadTemplate = __item5.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"RadioButtonControlTemplate",
+(object)ControlTemplate1);
+            global::Microsoft.Maui.Controls.DataTemplate __item6 =
+DataTemplate1;
+            __Type413AA28C9D227895.bi __item7 =
+(new __Type413AA28C9D227895.bi());
+            __item7._scope0 = scope0;
+            __item7._scope1 = scope0;
+            __item7._scope2 = scope0;
+            __item7._scope3 = scope0;
+            __item7._scope4 = scope0;
+            __item7._scope5 = scope0;
+            __item7._scope6 = scope0;
+            __item7._scope7 = scope0;
+            __item7._scope8 = scope0;
+            __item7._scope9 = scope0;
+            __item7._scope10 = scope0;
+            __item7._scope11 = scope0;
+            __item7._scope12 = scope0;
+            __item7._scope13 = scope0;
+            __item7._scope14 = scope0;
+            __item7._scope15 = scope0;
+            __item7._scope16 = scope0;
+            __item7._scope17 = scope0;
+            __item7._scope18 = scope0;
+            __item7._scope19 = scope0;
+            __item7._scope20 = scope0;
+            __item7._scope21 = scope0;
+            __item7._scope22 = scope0;
+            __item7._scope23 = scope0;
+            __item7._scope24 = scope0;
+            __item7._scope25 = scope0;
+            __item7._scope26 = scope0;
+            __item7._scope27 = scope0;
+            __item7._scope28 = scope0;
+            __item7._scope29 = scope0;
+            __item7._scope30 = scope0;
+            __item7._scope31 = scope0;
+            __item7._scope32 = scope0;
+            __item7._scope33 = scope0;
+            __item7._scope34 = scope0;
+            __item7._scope35 = scope0;
+            __item7._scope36 = scope0;
+            __item7._scope37 = scope0;
+            __item7._scope38 = scope0;
+            __item7._scope39 = scope0;
+            __item7._scope40 = scope0;
+            __item7._scope41 = scope0;
+            __item7._scope42 = scope0;
+            __item7._scope43 = scope0;
+            __item7._scope44 = scope0;
+            __item7._scope45 = scope0;
+            __item7._scope46 = scope0;
+            __item7._scope47 = scope0;
+            __item7._scope48 = scope0;
+            __item7._scope49 = scope0;
+            __item7._scope50 = scope0;
+            __item7._scope51 = scope0;
+            __item7._scope52 = scope0;
+            __item7._scope53 = scope0;
+            __item7._scope54 = scope0;
+            __item7._scope55 = scope0;
+            __item7._scope56 = scope0;
+            __item7._scope57 = scope0;
+            __item7._scope58 = scope0;
+            __item7._scope59 = scope0;
+            __item7._scope60 = scope0;
+            __item7._scope61 = scope0;
+            __item7._scope62 = scope0;
+            __item7._scope63 = scope0;
+            __item7._scope64 = scope0;
+            __item7._scope65 = scope0;
+            __item7._scope66 = scope0;
+            __item7._scope67 = scope0;
+            __item7._scope68 = scope0;
+            __item7._scope69 = scope0;
+            __item7._scope70 = scope0;
+            __item7._scope71 = scope0;
+            __item7._scope72 = scope0;
+            __item7._scope73 = scope0;
+            __item7._scope74 = scope0;
+            __item7._scope75 = scope0;
+            __item7._scope76 = scope0;
+            __item7._scope77 = scope0;
+            __item7._scope78 = scope0;
+            __item7._scope79 = scope0;
+            __item7._scope80 = scope0;
+            __Type413AA28C9D227895.bi __item8 =
+__item7;
+            object[] __item9 =
+new object[0 +
+2];
+            __item9[0] = DataTemplate1;
+            __item9[1] = @__that__3;
+            __item8.parentValues = __item9;
+            __Type413AA28C9D227895.bi __item10 =
+__item8;
+            __Type413AA28C9D227895.bi __item11 =
+__item10;
+            __item11.root = @__that__3;
+            __item6.LoadTemplate = __item11.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"CollectionEmptyViewTemplate",
+(object)DataTemplate1);
+            global::Microsoft.Maui.Controls.DataTemplate __item12 =
+DataTemplate2;
+            __Type413AA28C9D227895.bj __item13 =
+(new __Type413AA28C9D227895.bj());
+            __item13._scope0 = scope0;
+            __item13._scope1 = scope0;
+            __item13._scope2 = scope0;
+            __item13._scope3 = scope0;
+            __item13._scope4 = scope0;
+            __item13._scope5 = scope0;
+            __item13._scope6 = scope0;
+            __item13._scope7 = scope0;
+            __item13._scope8 = scope0;
+            __item13._scope9 = scope0;
+            __item13._scope10 = scope0;
+            __item13._scope11 = scope0;
+            __item13._scope12 = scope0;
+            __item13._scope13 = scope0;
+            __item13._scope14 = scope0;
+            __item13._scope15 = scope0;
+            __item13._scope16 = scope0;
+            __item13._scope17 = scope0;
+            __item13._scope18 = scope0;
+            __item13._scope19 = scope0;
+            __item13._scope20 = scope0;
+            __item13._scope21 = scope0;
+            __item13._scope22 = scope0;
+            __item13._scope23 = scope0;
+            __item13._scope24 = scope0;
+            __item13._scope25 = scope0;
+            __item13._scope26 = scope0;
+            __item13._scope27 = scope0;
+            __item13._scope28 = scope0;
+            __item13._scope29 = scope0;
+            __item13._scope30 = scope0;
+            __item13._scope31 = scope0;
+            __item13._scope32 = scope0;
+            __item13._scope33 = scope0;
+            __item13._scope34 = scope0;
+            __item13._scope35 = scope0;
+            __item13._scope36 = scope0;
+            __item13._scope37 = scope0;
+            __item13._scope38 = scope0;
+            __item13._scope39 = scope0;
+            __item13._scope40 = scope0;
+            __item13._scope41 = scope0;
+            __item13._scope42 = scope0;
+            __item13._scope43 = scope0;
+            __item13._scope44 = scope0;
+            __item13._scope45 = scope0;
+            __item13._scope46 = scope0;
+            __item13._scope47 = scope0;
+            __item13._scope48 = scope0;
+            __item13._scope49 = scope0;
+            __item13._scope50 = scope0;
+            __item13._scope51 = scope0;
+            __item13._scope52 = scope0;
+            __item13._scope53 = scope0;
+            __item13._scope54 = scope0;
+            __item13._scope55 = scope0;
+            __item13._scope56 = scope0;
+            __item13._scope57 = scope0;
+            __item13._scope58 = scope0;
+            __item13._scope59 = scope0;
+            __item13._scope60 = scope0;
+            __item13._scope61 = scope0;
+            __item13._scope62 = scope0;
+            __item13._scope63 = scope0;
+            __item13._scope64 = scope0;
+            __item13._scope65 = scope0;
+            __item13._scope66 = scope0;
+            __item13._scope67 = scope0;
+            __item13._scope68 = scope0;
+            __item13._scope69 = scope0;
+            __item13._scope70 = scope0;
+            __item13._scope71 = scope0;
+            __item13._scope72 = scope0;
+            __item13._scope73 = scope0;
+            __item13._scope74 = scope0;
+            __item13._scope75 = scope0;
+            __item13._scope76 = scope0;
+            __item13._scope77 = scope0;
+            __item13._scope78 = scope0;
+            __item13._scope79 = scope0;
+            __item13._scope80 = scope0;
+            __Type413AA28C9D227895.bj __item14 =
+__item13;
+            object[] __item15 =
+new object[0 +
+2];
+            __item15[0] = DataTemplate2;
+            __item15[1] = @__that__3;
+            __item14.parentValues = __item15;
+            __Type413AA28C9D227895.bj __item16 =
+__item14;
+            __Type413AA28C9D227895.bj __item17 =
+__item16;
+            __item17.root = @__that__3;
+            __item12.LoadTemplate = __item17.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"MissingQuestionTemplate",
+(object)DataTemplate2);
+            global::Microsoft.Maui.Controls.DataTemplate __item18 =
+DataTemplate3;
+            __Type413AA28C9D227895.bk __item19 =
+(new __Type413AA28C9D227895.bk());
+            __item19._scope0 = scope0;
+            __item19._scope1 = scope0;
+            __item19._scope2 = scope0;
+            __item19._scope3 = scope0;
+            __item19._scope4 = scope0;
+            __item19._scope5 = scope0;
+            __item19._scope6 = scope0;
+            __item19._scope7 = scope0;
+            __item19._scope8 = scope0;
+            __item19._scope9 = scope0;
+            __item19._scope10 = scope0;
+            __item19._scope11 = scope0;
+            __item19._scope12 = scope0;
+            __item19._scope13 = scope0;
+            __item19._scope14 = scope0;
+            __item19._scope15 = scope0;
+            __item19._scope16 = scope0;
+            __item19._scope17 = scope0;
+            __item19._scope18 = scope0;
+            __item19._scope19 = scope0;
+            __item19._scope20 = scope0;
+            __item19._scope21 = scope0;
+            __item19._scope22 = scope0;
+            __item19._scope23 = scope0;
+            __item19._scope24 = scope0;
+            __item19._scope25 = scope0;
+            __item19._scope26 = scope0;
+            __item19._scope27 = scope0;
+            __item19._scope28 = scope0;
+            __item19._scope29 = scope0;
+            __item19._scope30 = scope0;
+            __item19._scope31 = scope0;
+            __item19._scope32 = scope0;
+            __item19._scope33 = scope0;
+            __item19._scope34 = scope0;
+            __item19._scope35 = scope0;
+            __item19._scope36 = scope0;
+            __item19._scope37 = scope0;
+            __item19._scope38 = scope0;
+            __item19._scope39 = scope0;
+            __item19._scope40 = scope0;
+            __item19._scope41 = scope0;
+            __item19._scope42 = scope0;
+            __item19._scope43 = scope0;
+            __item19._scope44 = scope0;
+            __item19._scope45 = scope0;
+            __item19._scope46 = scope0;
+            __item19._scope47 = scope0;
+            __item19._scope48 = scope0;
+            __item19._scope49 = scope0;
+            __item19._scope50 = scope0;
+            __item19._scope51 = scope0;
+            __item19._scope52 = scope0;
+            __item19._scope53 = scope0;
+            __item19._scope54 = scope0;
+            __item19._scope55 = scope0;
+            __item19._scope56 = scope0;
+            __item19._scope57 = scope0;
+            __item19._scope58 = scope0;
+            __item19._scope59 = scope0;
+            __item19._scope60 = scope0;
+            __item19._scope61 = scope0;
+            __item19._scope62 = scope0;
+            __item19._scope63 = scope0;
+            __item19._scope64 = scope0;
+            __item19._scope65 = scope0;
+            __item19._scope66 = scope0;
+            __item19._scope67 = scope0;
+            __item19._scope68 = scope0;
+            __item19._scope69 = scope0;
+            __item19._scope70 = scope0;
+            __item19._scope71 = scope0;
+            __item19._scope72 = scope0;
+            __item19._scope73 = scope0;
+            __item19._scope74 = scope0;
+            __item19._scope75 = scope0;
+            __item19._scope76 = scope0;
+            __item19._scope77 = scope0;
+            __item19._scope78 = scope0;
+            __item19._scope79 = scope0;
+            __item19._scope80 = scope0;
+            __Type413AA28C9D227895.bk __item20 =
+__item19;
+            object[] __item21 =
+new object[0 +
+2];
+            __item21[0] = DataTemplate3;
+            __item21[1] = @__that__3;
+            __item20.parentValues = __item21;
+            __Type413AA28C9D227895.bk __item22 =
+__item20;
+            __Type413AA28C9D227895.bk __item23 =
+__item22;
+            __item23.root = @__that__3;
+            __item18.LoadTemplate = __item23.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireCheckbox",
+(object)DataTemplate3);
+            global::Microsoft.Maui.Controls.DataTemplate __item24 =
+DataTemplate4;
+            __Type413AA28C9D227895.bl __item25 =
+(new __Type413AA28C9D227895.bl());
+            __item25._scope0 = scope0;
+            __item25._scope1 = scope0;
+            __item25._scope2 = scope0;
+            __item25._scope3 = scope0;
+            __item25._scope4 = scope0;
+            __item25._scope5 = scope0;
+            __item25._scope6 = scope0;
+            __item25._scope7 = scope0;
+            __item25._scope8 = scope0;
+            __item25._scope9 = scope0;
+            __item25._scope10 = scope0;
+            __item25._scope11 = scope0;
+            __item25._scope12 = scope0;
+            __item25._scope13 = scope0;
+            __item25._scope14 = scope0;
+            __item25._scope15 = scope0;
+            __item25._scope16 = scope0;
+            __item25._scope17 = scope0;
+            __item25._scope18 = scope0;
+            __item25._scope19 = scope0;
+            __item25._scope20 = scope0;
+            __item25._scope21 = scope0;
+            __item25._scope22 = scope0;
+            __item25._scope23 = scope0;
+            __item25._scope24 = scope0;
+            __item25._scope25 = scope0;
+            __item25._scope26 = scope0;
+            __item25._scope27 = scope0;
+            __item25._scope28 = scope0;
+            __item25._scope29 = scope0;
+            __item25._scope30 = scope0;
+            __item25._scope31 = scope0;
+            __item25._scope32 = scope0;
+            __item25._scope33 = scope0;
+            __item25._scope34 = scope0;
+            __item25._scope35 = scope0;
+            __item25._scope36 = scope0;
+            __item25._scope37 = scope0;
+            __item25._scope38 = scope0;
+            __item25._scope39 = scope0;
+            __item25._scope40 = scope0;
+            __item25._scope41 = scope0;
+            __item25._scope42 = scope0;
+            __item25._scope43 = scope0;
+            __item25._scope44 = scope0;
+            __item25._scope45 = scope0;
+            __item25._scope46 = scope0;
+            __item25._scope47 = scope0;
+            __item25._scope48 = scope0;
+            __item25._scope49 = scope0;
+            __item25._scope50 = scope0;
+            __item25._scope51 = scope0;
+            __item25._scope52 = scope0;
+            __item25._scope53 = scope0;
+            __item25._scope54 = scope0;
+            __item25._scope55 = scope0;
+            __item25._scope56 = scope0;
+            __item25._scope57 = scope0;
+            __item25._scope58 = scope0;
+            __item25._scope59 = scope0;
+            __item25._scope60 = scope0;
+            __item25._scope61 = scope0;
+            __item25._scope62 = scope0;
+            __item25._scope63 = scope0;
+            __item25._scope64 = scope0;
+            __item25._scope65 = scope0;
+            __item25._scope66 = scope0;
+            __item25._scope67 = scope0;
+            __item25._scope68 = scope0;
+            __item25._scope69 = scope0;
+            __item25._scope70 = scope0;
+            __item25._scope71 = scope0;
+            __item25._scope72 = scope0;
+            __item25._scope73 = scope0;
+            __item25._scope74 = scope0;
+            __item25._scope75 = scope0;
+            __item25._scope76 = scope0;
+            __item25._scope77 = scope0;
+            __item25._scope78 = scope0;
+            __item25._scope79 = scope0;
+            __item25._scope80 = scope0;
+            __Type413AA28C9D227895.bl __item26 =
+__item25;
+            object[] __item27 =
+new object[0 +
+2];
+            __item27[0] = DataTemplate4;
+            __item27[1] = @__that__3;
+            __item26.parentValues = __item27;
+            __Type413AA28C9D227895.bl __item28 =
+__item26;
+            __Type413AA28C9D227895.bl __item29 =
+__item28;
+            __item29.root = @__that__3;
+            __item24.LoadTemplate = __item29.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireDateInput",
+(object)DataTemplate4);
+            global::Microsoft.Maui.Controls.DataTemplate __item30 =
+DataTemplate5;
+            __Type413AA28C9D227895.bm __item31 =
+(new __Type413AA28C9D227895.bm());
+            __item31._scope0 = scope0;
+            __item31._scope1 = scope0;
+            __item31._scope2 = scope0;
+            __item31._scope3 = scope0;
+            __item31._scope4 = scope0;
+            __item31._scope5 = scope0;
+            __item31._scope6 = scope0;
+            __item31._scope7 = scope0;
+            __item31._scope8 = scope0;
+            __item31._scope9 = scope0;
+            __item31._scope10 = scope0;
+            __item31._scope11 = scope0;
+            __item31._scope12 = scope0;
+            __item31._scope13 = scope0;
+            __item31._scope14 = scope0;
+            __item31._scope15 = scope0;
+            __item31._scope16 = scope0;
+            __item31._scope17 = scope0;
+            __item31._scope18 = scope0;
+            __item31._scope19 = scope0;
+            __item31._scope20 = scope0;
+            __item31._scope21 = scope0;
+            __item31._scope22 = scope0;
+            __item31._scope23 = scope0;
+            __item31._scope24 = scope0;
+            __item31._scope25 = scope0;
+            __item31._scope26 = scope0;
+            __item31._scope27 = scope0;
+            __item31._scope28 = scope0;
+            __item31._scope29 = scope0;
+            __item31._scope30 = scope0;
+            __item31._scope31 = scope0;
+            __item31._scope32 = scope0;
+            __item31._scope33 = scope0;
+            __item31._scope34 = scope0;
+            __item31._scope35 = scope0;
+            __item31._scope36 = scope0;
+            __item31._scope37 = scope0;
+            __item31._scope38 = scope0;
+            __item31._scope39 = scope0;
+            __item31._scope40 = scope0;
+            __item31._scope41 = scope0;
+            __item31._scope42 = scope0;
+            __item31._scope43 = scope0;
+            __item31._scope44 = scope0;
+            __item31._scope45 = scope0;
+            __item31._scope46 = scope0;
+            __item31._scope47 = scope0;
+            __item31._scope48 = scope0;
+            __item31._scope49 = scope0;
+            __item31._scope50 = scope0;
+            __item31._scope51 = scope0;
+            __item31._scope52 = scope0;
+            __item31._scope53 = scope0;
+            __item31._scope54 = scope0;
+            __item31._scope55 = scope0;
+            __item31._scope56 = scope0;
+            __item31._scope57 = scope0;
+            __item31._scope58 = scope0;
+            __item31._scope59 = scope0;
+            __item31._scope60 = scope0;
+            __item31._scope61 = scope0;
+            __item31._scope62 = scope0;
+            __item31._scope63 = scope0;
+            __item31._scope64 = scope0;
+            __item31._scope65 = scope0;
+            __item31._scope66 = scope0;
+            __item31._scope67 = scope0;
+            __item31._scope68 = scope0;
+            __item31._scope69 = scope0;
+            __item31._scope70 = scope0;
+            __item31._scope71 = scope0;
+            __item31._scope72 = scope0;
+            __item31._scope73 = scope0;
+            __item31._scope74 = scope0;
+            __item31._scope75 = scope0;
+            __item31._scope76 = scope0;
+            __item31._scope77 = scope0;
+            __item31._scope78 = scope0;
+            __item31._scope79 = scope0;
+            __item31._scope80 = scope0;
+            __Type413AA28C9D227895.bm __item32 =
+__item31;
+            object[] __item33 =
+new object[0 +
+2];
+            __item33[0] = DataTemplate5;
+            __item33[1] = @__that__3;
+            __item32.parentValues = __item33;
+            __Type413AA28C9D227895.bm __item34 =
+__item32;
+            __Type413AA28C9D227895.bm __item35 =
+__item34;
+            __item35.root = @__that__3;
+            __item30.LoadTemplate = __item35.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireFloatInput",
+(object)DataTemplate5);
+            global::Microsoft.Maui.Controls.DataTemplate __item36 =
+DataTemplate6;
+            __Type413AA28C9D227895.bn __item37 =
+(new __Type413AA28C9D227895.bn());
+            __item37._scope0 = scope0;
+            __item37._scope1 = scope0;
+            __item37._scope2 = scope0;
+            __item37._scope3 = scope0;
+            __item37._scope4 = scope0;
+            __item37._scope5 = scope0;
+            __item37._scope6 = scope0;
+            __item37._scope7 = scope0;
+            __item37._scope8 = scope0;
+            __item37._scope9 = scope0;
+            __item37._scope10 = scope0;
+            __item37._scope11 = scope0;
+            __item37._scope12 = scope0;
+            __item37._scope13 = scope0;
+            __item37._scope14 = scope0;
+            __item37._scope15 = scope0;
+            __item37._scope16 = scope0;
+            __item37._scope17 = scope0;
+            __item37._scope18 = scope0;
+            __item37._scope19 = scope0;
+            __item37._scope20 = scope0;
+            __item37._scope21 = scope0;
+            __item37._scope22 = scope0;
+            __item37._scope23 = scope0;
+            __item37._scope24 = scope0;
+            __item37._scope25 = scope0;
+            __item37._scope26 = scope0;
+            __item37._scope27 = scope0;
+            __item37._scope28 = scope0;
+            __item37._scope29 = scope0;
+            __item37._scope30 = scope0;
+            __item37._scope31 = scope0;
+            __item37._scope32 = scope0;
+            __item37._scope33 = scope0;
+            __item37._scope34 = scope0;
+            __item37._scope35 = scope0;
+            __item37._scope36 = scope0;
+            __item37._scope37 = scope0;
+            __item37._scope38 = scope0;
+            __item37._scope39 = scope0;
+            __item37._scope40 = scope0;
+            __item37._scope41 = scope0;
+            __item37._scope42 = scope0;
+            __item37._scope43 = scope0;
+            __item37._scope44 = scope0;
+            __item37._scope45 = scope0;
+            __item37._scope46 = scope0;
+            __item37._scope47 = scope0;
+            __item37._scope48 = scope0;
+            __item37._scope49 = scope0;
+            __item37._scope50 = scope0;
+            __item37._scope51 = scope0;
+            __item37._scope52 = scope0;
+            __item37._scope53 = scope0;
+            __item37._scope54 = scope0;
+            __item37._scope55 = scope0;
+            __item37._scope56 = scope0;
+            __item37._scope57 = scope0;
+            __item37._scope58 = scope0;
+            __item37._scope59 = scope0;
+            __item37._scope60 = scope0;
+            __item37._scope61 = scope0;
+            __item37._scope62 = scope0;
+            __item37._scope63 = scope0;
+            __item37._scope64 = scope0;
+            __item37._scope65 = scope0;
+            __item37._scope66 = scope0;
+            __item37._scope67 = scope0;
+            __item37._scope68 = scope0;
+            __item37._scope69 = scope0;
+            __item37._scope70 = scope0;
+            __item37._scope71 = scope0;
+            __item37._scope72 = scope0;
+            __item37._scope73 = scope0;
+            __item37._scope74 = scope0;
+            __item37._scope75 = scope0;
+            __item37._scope76 = scope0;
+            __item37._scope77 = scope0;
+            __item37._scope78 = scope0;
+            __item37._scope79 = scope0;
+            __item37._scope80 = scope0;
+            __Type413AA28C9D227895.bn __item38 =
+__item37;
+            object[] __item39 =
+new object[0 +
+2];
+            __item39[0] = DataTemplate6;
+            __item39[1] = @__that__3;
+            __item38.parentValues = __item39;
+            __Type413AA28C9D227895.bn __item40 =
+__item38;
+            __Type413AA28C9D227895.bn __item41 =
+__item40;
+            __item41.root = @__that__3;
+            __item36.LoadTemplate = __item41.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"QuestionnairePageHeaderTemplate",
+(object)DataTemplate6);
+            global::Microsoft.Maui.Controls.DataTemplate __item42 =
+DataTemplate7;
+            __Type413AA28C9D227895.bo __item43 =
+(new __Type413AA28C9D227895.bo());
+            __item43._scope0 = scope0;
+            __item43._scope1 = scope0;
+            __item43._scope2 = scope0;
+            __item43._scope3 = scope0;
+            __item43._scope4 = scope0;
+            __item43._scope5 = scope0;
+            __item43._scope6 = scope0;
+            __item43._scope7 = scope0;
+            __item43._scope8 = scope0;
+            __item43._scope9 = scope0;
+            __item43._scope10 = scope0;
+            __item43._scope11 = scope0;
+            __item43._scope12 = scope0;
+            __item43._scope13 = scope0;
+            __item43._scope14 = scope0;
+            __item43._scope15 = scope0;
+            __item43._scope16 = scope0;
+            __item43._scope17 = scope0;
+            __item43._scope18 = scope0;
+            __item43._scope19 = scope0;
+            __item43._scope20 = scope0;
+            __item43._scope21 = scope0;
+            __item43._scope22 = scope0;
+            __item43._scope23 = scope0;
+            __item43._scope24 = scope0;
+            __item43._scope25 = scope0;
+            __item43._scope26 = scope0;
+            __item43._scope27 = scope0;
+            __item43._scope28 = scope0;
+            __item43._scope29 = scope0;
+            __item43._scope30 = scope0;
+            __item43._scope31 = scope0;
+            __item43._scope32 = scope0;
+            __item43._scope33 = scope0;
+            __item43._scope34 = scope0;
+            __item43._scope35 = scope0;
+            __item43._scope36 = scope0;
+            __item43._scope37 = scope0;
+            __item43._scope38 = scope0;
+            __item43._scope39 = scope0;
+            __item43._scope40 = scope0;
+            __item43._scope41 = scope0;
+            __item43._scope42 = scope0;
+            __item43._scope43 = scope0;
+            __item43._scope44 = scope0;
+            __item43._scope45 = scope0;
+            __item43._scope46 = scope0;
+            __item43._scope47 = scope0;
+            __item43._scope48 = scope0;
+            __item43._scope49 = scope0;
+            __item43._scope50 = scope0;
+            __item43._scope51 = scope0;
+            __item43._scope52 = scope0;
+            __item43._scope53 = scope0;
+            __item43._scope54 = scope0;
+            __item43._scope55 = scope0;
+            __item43._scope56 = scope0;
+            __item43._scope57 = scope0;
+            __item43._scope58 = scope0;
+            __item43._scope59 = scope0;
+            __item43._scope60 = scope0;
+            __item43._scope61 = scope0;
+            __item43._scope62 = scope0;
+            __item43._scope63 = scope0;
+            __item43._scope64 = scope0;
+            __item43._scope65 = scope0;
+            __item43._scope66 = scope0;
+            __item43._scope67 = scope0;
+            __item43._scope68 = scope0;
+            __item43._scope69 = scope0;
+            __item43._scope70 = scope0;
+            __item43._scope71 = scope0;
+            __item43._scope72 = scope0;
+            __item43._scope73 = scope0;
+            __item43._scope74 = scope0;
+            __item43._scope75 = scope0;
+            __item43._scope76 = scope0;
+            __item43._scope77 = scope0;
+            __item43._scope78 = scope0;
+            __item43._scope79 = scope0;
+            __item43._scope80 = scope0;
+            __Type413AA28C9D227895.bo __item44 =
+__item43;
+            object[] __item45 =
+new object[0 +
+2];
+            __item45[0] = DataTemplate7;
+            __item45[1] = @__that__3;
+            __item44.parentValues = __item45;
+            __Type413AA28C9D227895.bo __item46 =
+__item44;
+            __Type413AA28C9D227895.bo __item47 =
+__item46;
+            __item47.root = @__that__3;
+            __item42.LoadTemplate = __item47.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"BlockHeaderTemplate",
+(object)DataTemplate7);
+            global::Microsoft.Maui.Controls.DataTemplate __item48 =
+DataTemplate8;
+            __Type413AA28C9D227895.bp __item49 =
+(new __Type413AA28C9D227895.bp());
+            __item49._scope0 = scope0;
+            __item49._scope1 = scope0;
+            __item49._scope2 = scope0;
+            __item49._scope3 = scope0;
+            __item49._scope4 = scope0;
+            __item49._scope5 = scope0;
+            __item49._scope6 = scope0;
+            __item49._scope7 = scope0;
+            __item49._scope8 = scope0;
+            __item49._scope9 = scope0;
+            __item49._scope10 = scope0;
+            __item49._scope11 = scope0;
+            __item49._scope12 = scope0;
+            __item49._scope13 = scope0;
+            __item49._scope14 = scope0;
+            __item49._scope15 = scope0;
+            __item49._scope16 = scope0;
+            __item49._scope17 = scope0;
+            __item49._scope18 = scope0;
+            __item49._scope19 = scope0;
+            __item49._scope20 = scope0;
+            __item49._scope21 = scope0;
+            __item49._scope22 = scope0;
+            __item49._scope23 = scope0;
+            __item49._scope24 = scope0;
+            __item49._scope25 = scope0;
+            __item49._scope26 = scope0;
+            __item49._scope27 = scope0;
+            __item49._scope28 = scope0;
+            __item49._scope29 = scope0;
+            __item49._scope30 = scope0;
+            __item49._scope31 = scope0;
+            __item49._scope32 = scope0;
+            __item49._scope33 = scope0;
+            __item49._scope34 = scope0;
+            __item49._scope35 = scope0;
+            __item49._scope36 = scope0;
+            __item49._scope37 = scope0;
+            __item49._scope38 = scope0;
+            __item49._scope39 = scope0;
+            __item49._scope40 = scope0;
+            __item49._scope41 = scope0;
+            __item49._scope42 = scope0;
+            __item49._scope43 = scope0;
+            __item49._scope44 = scope0;
+            __item49._scope45 = scope0;
+            __item49._scope46 = scope0;
+            __item49._scope47 = scope0;
+            __item49._scope48 = scope0;
+            __item49._scope49 = scope0;
+            __item49._scope50 = scope0;
+            __item49._scope51 = scope0;
+            __item49._scope52 = scope0;
+            __item49._scope53 = scope0;
+            __item49._scope54 = scope0;
+            __item49._scope55 = scope0;
+            __item49._scope56 = scope0;
+            __item49._scope57 = scope0;
+            __item49._scope58 = scope0;
+            __item49._scope59 = scope0;
+            __item49._scope60 = scope0;
+            __item49._scope61 = scope0;
+            __item49._scope62 = scope0;
+            __item49._scope63 = scope0;
+            __item49._scope64 = scope0;
+            __item49._scope65 = scope0;
+            __item49._scope66 = scope0;
+            __item49._scope67 = scope0;
+            __item49._scope68 = scope0;
+            __item49._scope69 = scope0;
+            __item49._scope70 = scope0;
+            __item49._scope71 = scope0;
+            __item49._scope72 = scope0;
+            __item49._scope73 = scope0;
+            __item49._scope74 = scope0;
+            __item49._scope75 = scope0;
+            __item49._scope76 = scope0;
+            __item49._scope77 = scope0;
+            __item49._scope78 = scope0;
+            __item49._scope79 = scope0;
+            __item49._scope80 = scope0;
+            __Type413AA28C9D227895.bp __item50 =
+__item49;
+            object[] __item51 =
+new object[0 +
+2];
+            __item51[0] = DataTemplate8;
+            __item51[1] = @__that__3;
+            __item50.parentValues = __item51;
+            __Type413AA28C9D227895.bp __item52 =
+__item50;
+            __Type413AA28C9D227895.bp __item53 =
+__item52;
+            __item53.root = @__that__3;
+            __item48.LoadTemplate = __item53.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireIntInput",
+(object)DataTemplate8);
+            global::Microsoft.Maui.Controls.ControlTemplate __item54 =
+ControlTemplate2;
+            __Type413AA28C9D227895.bq __item55 =
+(new __Type413AA28C9D227895.bq());
+            __item55._scope0 = scope0;
+            __item55._scope1 = scope0;
+            __item55._scope2 = scope0;
+            __item55._scope3 = scope0;
+            __item55._scope4 = scope0;
+            __item55._scope5 = scope0;
+            __item55._scope6 = scope0;
+            __item55._scope7 = scope0;
+            __item55._scope8 = scope0;
+            __item55._scope9 = scope0;
+            __item55._scope10 = scope0;
+            __item55._scope11 = scope0;
+            __item55._scope12 = scope0;
+            __item55._scope13 = scope0;
+            __item55._scope14 = scope0;
+            __item55._scope15 = scope0;
+            __item55._scope16 = scope0;
+            __item55._scope17 = scope0;
+            __item55._scope18 = scope0;
+            __item55._scope19 = scope0;
+            __item55._scope20 = scope0;
+            __item55._scope21 = scope0;
+            __item55._scope22 = scope0;
+            __item55._scope23 = scope0;
+            __item55._scope24 = scope0;
+            __item55._scope25 = scope0;
+            __item55._scope26 = scope0;
+            __item55._scope27 = scope0;
+            __item55._scope28 = scope0;
+            __item55._scope29 = scope0;
+            __item55._scope30 = scope0;
+            __item55._scope31 = scope0;
+            __item55._scope32 = scope0;
+            __item55._scope33 = scope0;
+            __item55._scope34 = scope0;
+            __item55._scope35 = scope0;
+            __item55._scope36 = scope0;
+            __item55._scope37 = scope0;
+            __item55._scope38 = scope0;
+            __item55._scope39 = scope0;
+            __item55._scope40 = scope0;
+            __item55._scope41 = scope0;
+            __item55._scope42 = scope0;
+            __item55._scope43 = scope0;
+            __item55._scope44 = scope0;
+            __item55._scope45 = scope0;
+            __item55._scope46 = scope0;
+            __item55._scope47 = scope0;
+            __item55._scope48 = scope0;
+            __item55._scope49 = scope0;
+            __item55._scope50 = scope0;
+            __item55._scope51 = scope0;
+            __item55._scope52 = scope0;
+            __item55._scope53 = scope0;
+            __item55._scope54 = scope0;
+            __item55._scope55 = scope0;
+            __item55._scope56 = scope0;
+            __item55._scope57 = scope0;
+            __item55._scope58 = scope0;
+            __item55._scope59 = scope0;
+            __item55._scope60 = scope0;
+            __item55._scope61 = scope0;
+            __item55._scope62 = scope0;
+            __item55._scope63 = scope0;
+            __item55._scope64 = scope0;
+            __item55._scope65 = scope0;
+            __item55._scope66 = scope0;
+            __item55._scope67 = scope0;
+            __item55._scope68 = scope0;
+            __item55._scope69 = scope0;
+            __item55._scope70 = scope0;
+            __item55._scope71 = scope0;
+            __item55._scope72 = scope0;
+            __item55._scope73 = scope0;
+            __item55._scope74 = scope0;
+            __item55._scope75 = scope0;
+            __item55._scope76 = scope0;
+            __item55._scope77 = scope0;
+            __item55._scope78 = scope0;
+            __item55._scope79 = scope0;
+            __item55._scope80 = scope0;
+            __Type413AA28C9D227895.bq __item56 =
+__item55;
+            object[] __item57 =
+new object[0 +
+2];
+            __item57[0] = ControlTemplate2;
+            __item57[1] = @__that__3;
+            __item56.parentValues = __item57;
+            __Type413AA28C9D227895.bq __item58 =
+__item56;
+            __Type413AA28C9D227895.bq __item59 =
+__item58;
+            __item59.root = @__that__3;
+            __item54.LoadTemplate = __item59.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnairePager",
+(object)ControlTemplate2);
+            global::Microsoft.Maui.Controls.DataTemplate __item60 =
+DataTemplate10;
+            __Type413AA28C9D227895.br __item61 =
+(new __Type413AA28C9D227895.br());
+            __item61._scope0 = scope0;
+            __item61._scope1 = scope0;
+            __item61._scope2 = scope0;
+            __item61._scope3 = scope0;
+            __item61._scope4 = scope0;
+            __item61._scope5 = scope0;
+            __item61._scope6 = scope0;
+            __item61._scope7 = scope0;
+            __item61._scope8 = scope0;
+            __item61._scope9 = scope0;
+            __item61._scope10 = scope0;
+            __item61._scope11 = scope0;
+            __item61._scope12 = scope0;
+            __item61._scope13 = scope0;
+            __item61._scope14 = scope0;
+            __item61._scope15 = scope0;
+            __item61._scope16 = scope0;
+            __item61._scope17 = scope0;
+            __item61._scope18 = scope0;
+            __item61._scope19 = scope0;
+            __item61._scope20 = scope0;
+            __item61._scope21 = scope0;
+            __item61._scope22 = scope0;
+            __item61._scope23 = scope0;
+            __item61._scope24 = scope0;
+            __item61._scope25 = scope0;
+            __item61._scope26 = scope0;
+            __item61._scope27 = scope0;
+            __item61._scope28 = scope0;
+            __item61._scope29 = scope0;
+            __item61._scope30 = scope0;
+            __item61._scope31 = scope0;
+            __item61._scope32 = scope0;
+            __item61._scope33 = scope0;
+            __item61._scope34 = scope0;
+            __item61._scope35 = scope0;
+            __item61._scope36 = scope0;
+            __item61._scope37 = scope0;
+            __item61._scope38 = scope0;
+            __item61._scope39 = scope0;
+            __item61._scope40 = scope0;
+            __item61._scope41 = scope0;
+            __item61._scope42 = scope0;
+            __item61._scope43 = scope0;
+            __item61._scope44 = scope0;
+            __item61._scope45 = scope0;
+            __item61._scope46 = scope0;
+            __item61._scope47 = scope0;
+            __item61._scope48 = scope0;
+            __item61._scope49 = scope0;
+            __item61._scope50 = scope0;
+            __item61._scope51 = scope0;
+            __item61._scope52 = scope0;
+            __item61._scope53 = scope0;
+            __item61._scope54 = scope0;
+            __item61._scope55 = scope0;
+            __item61._scope56 = scope0;
+            __item61._scope57 = scope0;
+            __item61._scope58 = scope0;
+            __item61._scope59 = scope0;
+            __item61._scope60 = scope0;
+            __item61._scope61 = scope0;
+            __item61._scope62 = scope0;
+            __item61._scope63 = scope0;
+            __item61._scope64 = scope0;
+            __item61._scope65 = scope0;
+            __item61._scope66 = scope0;
+            __item61._scope67 = scope0;
+            __item61._scope68 = scope0;
+            __item61._scope69 = scope0;
+            __item61._scope70 = scope0;
+            __item61._scope71 = scope0;
+            __item61._scope72 = scope0;
+            __item61._scope73 = scope0;
+            __item61._scope74 = scope0;
+            __item61._scope75 = scope0;
+            __item61._scope76 = scope0;
+            __item61._scope77 = scope0;
+            __item61._scope78 = scope0;
+            __item61._scope79 = scope0;
+            __item61._scope80 = scope0;
+            __Type413AA28C9D227895.br __item62 =
+__item61;
+            object[] __item63 =
+new object[0 +
+2];
+            __item63[0] = DataTemplate10;
+            __item63[1] = @__that__3;
+            __item62.parentValues = __item63;
+            __Type413AA28C9D227895.br __item64 =
+__item62;
+            __Type413AA28C9D227895.br __item65 =
+__item64;
+            __item65.root = @__that__3;
+            __item60.LoadTemplate = __item65.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireRadioText",
+(object)DataTemplate10);
+            global::Microsoft.Maui.Controls.DataTemplate __item66 =
+DataTemplate11;
+            __Type413AA28C9D227895.bt __item67 =
+(new __Type413AA28C9D227895.bt());
+            __item67._scope0 = scope0;
+            __item67._scope1 = scope0;
+            __item67._scope2 = scope0;
+            __item67._scope3 = scope0;
+            __item67._scope4 = scope0;
+            __item67._scope5 = scope0;
+            __item67._scope6 = scope0;
+            __item67._scope7 = scope0;
+            __item67._scope8 = scope0;
+            __item67._scope9 = scope0;
+            __item67._scope10 = scope0;
+            __item67._scope11 = scope0;
+            __item67._scope12 = scope0;
+            __item67._scope13 = scope0;
+            __item67._scope14 = scope0;
+            __item67._scope15 = scope0;
+            __item67._scope16 = scope0;
+            __item67._scope17 = scope0;
+            __item67._scope18 = scope0;
+            __item67._scope19 = scope0;
+            __item67._scope20 = scope0;
+            __item67._scope21 = scope0;
+            __item67._scope22 = scope0;
+            __item67._scope23 = scope0;
+            __item67._scope24 = scope0;
+            __item67._scope25 = scope0;
+            __item67._scope26 = scope0;
+            __item67._scope27 = scope0;
+            __item67._scope28 = scope0;
+            __item67._scope29 = scope0;
+            __item67._scope30 = scope0;
+            __item67._scope31 = scope0;
+            __item67._scope32 = scope0;
+            __item67._scope33 = scope0;
+            __item67._scope34 = scope0;
+            __item67._scope35 = scope0;
+            __item67._scope36 = scope0;
+            __item67._scope37 = scope0;
+            __item67._scope38 = scope0;
+            __item67._scope39 = scope0;
+            __item67._scope40 = scope0;
+            __item67._scope41 = scope0;
+            __item67._scope42 = scope0;
+            __item67._scope43 = scope0;
+            __item67._scope44 = scope0;
+            __item67._scope45 = scope0;
+            __item67._scope46 = scope0;
+            __item67._scope47 = scope0;
+            __item67._scope48 = scope0;
+            __item67._scope49 = scope0;
+            __item67._scope50 = scope0;
+            __item67._scope51 = scope0;
+            __item67._scope52 = scope0;
+            __item67._scope53 = scope0;
+            __item67._scope54 = scope0;
+            __item67._scope55 = scope0;
+            __item67._scope56 = scope0;
+            __item67._scope57 = scope0;
+            __item67._scope58 = scope0;
+            __item67._scope59 = scope0;
+            __item67._scope60 = scope0;
+            __item67._scope61 = scope0;
+            __item67._scope62 = scope0;
+            __item67._scope63 = scope0;
+            __item67._scope64 = scope0;
+            __item67._scope65 = scope0;
+            __item67._scope66 = scope0;
+            __item67._scope67 = scope0;
+            __item67._scope68 = scope0;
+            __item67._scope69 = scope0;
+            __item67._scope70 = scope0;
+            __item67._scope71 = scope0;
+            __item67._scope72 = scope0;
+            __item67._scope73 = scope0;
+            __item67._scope74 = scope0;
+            __item67._scope75 = scope0;
+            __item67._scope76 = scope0;
+            __item67._scope77 = scope0;
+            __item67._scope78 = scope0;
+            __item67._scope79 = scope0;
+            __item67._scope80 = scope0;
+            __Type413AA28C9D227895.bt __item68 =
+__item67;
+            object[] __item69 =
+new object[0 +
+2];
+            __item69[0] = DataTemplate11;
+            __item69[1] = @__that__3;
+            __item68.parentValues = __item69;
+            __Type413AA28C9D227895.bt __item70 =
+__item68;
+            __Type413AA28C9D227895.bt __item71 =
+__item70;
+            __item71.root = @__that__3;
+            __item66.LoadTemplate = __item71.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireSequentialHeader",
+(object)DataTemplate11);
+            global::Microsoft.Maui.Controls.DataTemplate __item72 =
+DataTemplate12;
+            __Type413AA28C9D227895.bu __item73 =
+(new __Type413AA28C9D227895.bu());
+            __item73._scope0 = scope0;
+            __item73._scope1 = scope0;
+            __item73._scope2 = scope0;
+            __item73._scope3 = scope0;
+            __item73._scope4 = scope0;
+            __item73._scope5 = scope0;
+            __item73._scope6 = scope0;
+            __item73._scope7 = scope0;
+            __item73._scope8 = scope0;
+            __item73._scope9 = scope0;
+            __item73._scope10 = scope0;
+            __item73._scope11 = scope0;
+            __item73._scope12 = scope0;
+            __item73._scope13 = scope0;
+            __item73._scope14 = scope0;
+            __item73._scope15 = scope0;
+            __item73._scope16 = scope0;
+            __item73._scope17 = scope0;
+            __item73._scope18 = scope0;
+            __item73._scope19 = scope0;
+            __item73._scope20 = scope0;
+            __item73._scope21 = scope0;
+            __item73._scope22 = scope0;
+            __item73._scope23 = scope0;
+            __item73._scope24 = scope0;
+            __item73._scope25 = scope0;
+            __item73._scope26 = scope0;
+            __item73._scope27 = scope0;
+            __item73._scope28 = scope0;
+            __item73._scope29 = scope0;
+            __item73._scope30 = scope0;
+            __item73._scope31 = scope0;
+            __item73._scope32 = scope0;
+            __item73._scope33 = scope0;
+            __item73._scope34 = scope0;
+            __item73._scope35 = scope0;
+            __item73._scope36 = scope0;
+            __item73._scope37 = scope0;
+            __item73._scope38 = scope0;
+            __item73._scope39 = scope0;
+            __item73._scope40 = scope0;
+            __item73._scope41 = scope0;
+            __item73._scope42 = scope0;
+            __item73._scope43 = scope0;
+            __item73._scope44 = scope0;
+            __item73._scope45 = scope0;
+            __item73._scope46 = scope0;
+            __item73._scope47 = scope0;
+            __item73._scope48 = scope0;
+            __item73._scope49 = scope0;
+            __item73._scope50 = scope0;
+            __item73._scope51 = scope0;
+            __item73._scope52 = scope0;
+            __item73._scope53 = scope0;
+            __item73._scope54 = scope0;
+            __item73._scope55 = scope0;
+            __item73._scope56 = scope0;
+            __item73._scope57 = scope0;
+            __item73._scope58 = scope0;
+            __item73._scope59 = scope0;
+            __item73._scope60 = scope0;
+            __item73._scope61 = scope0;
+            __item73._scope62 = scope0;
+            __item73._scope63 = scope0;
+            __item73._scope64 = scope0;
+            __item73._scope65 = scope0;
+            __item73._scope66 = scope0;
+            __item73._scope67 = scope0;
+            __item73._scope68 = scope0;
+            __item73._scope69 = scope0;
+            __item73._scope70 = scope0;
+            __item73._scope71 = scope0;
+            __item73._scope72 = scope0;
+            __item73._scope73 = scope0;
+            __item73._scope74 = scope0;
+            __item73._scope75 = scope0;
+            __item73._scope76 = scope0;
+            __item73._scope77 = scope0;
+            __item73._scope78 = scope0;
+            __item73._scope79 = scope0;
+            __item73._scope80 = scope0;
+            __Type413AA28C9D227895.bu __item74 =
+__item73;
+            object[] __item75 =
+new object[0 +
+2];
+            __item75[0] = DataTemplate12;
+            __item75[1] = @__that__3;
+            __item74.parentValues = __item75;
+            __Type413AA28C9D227895.bu __item76 =
+__item74;
+            __Type413AA28C9D227895.bu __item77 =
+__item76;
+            __item77.root = @__that__3;
+            __item72.LoadTemplate = __item77.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireSubsequentialHeader",
+(object)DataTemplate12);
+            global::Microsoft.Maui.Controls.DataTemplate __item78 =
+DataTemplate13;
+            __Type413AA28C9D227895.bv __item79 =
+(new __Type413AA28C9D227895.bv());
+            __item79._scope0 = scope0;
+            __item79._scope1 = scope0;
+            __item79._scope2 = scope0;
+            __item79._scope3 = scope0;
+            __item79._scope4 = scope0;
+            __item79._scope5 = scope0;
+            __item79._scope6 = scope0;
+            __item79._scope7 = scope0;
+            __item79._scope8 = scope0;
+            __item79._scope9 = scope0;
+            __item79._scope10 = scope0;
+            __item79._scope11 = scope0;
+            __item79._scope12 = scope0;
+            __item79._scope13 = scope0;
+            __item79._scope14 = scope0;
+            __item79._scope15 = scope0;
+            __item79._scope16 = scope0;
+            __item79._scope17 = scope0;
+            __item79._scope18 = scope0;
+            __item79._scope19 = scope0;
+            __item79._scope20 = scope0;
+            __item79._scope21 = scope0;
+            __item79._scope22 = scope0;
+            __item79._scope23 = scope0;
+            __item79._scope24 = scope0;
+            __item79._scope25 = scope0;
+            __item79._scope26 = scope0;
+            __item79._scope27 = scope0;
+            __item79._scope28 = scope0;
+            __item79._scope29 = scope0;
+            __item79._scope30 = scope0;
+            __item79._scope31 = scope0;
+            __item79._scope32 = scope0;
+            __item79._scope33 = scope0;
+            __item79._scope34 = scope0;
+            __item79._scope35 = scope0;
+            __item79._scope36 = scope0;
+            __item79._scope37 = scope0;
+            __item79._scope38 = scope0;
+            __item79._scope39 = scope0;
+            __item79._scope40 = scope0;
+            __item79._scope41 = scope0;
+            __item79._scope42 = scope0;
+            __item79._scope43 = scope0;
+            __item79._scope44 = scope0;
+            __item79._scope45 = scope0;
+            __item79._scope46 = scope0;
+            __item79._scope47 = scope0;
+            __item79._scope48 = scope0;
+            __item79._scope49 = scope0;
+            __item79._scope50 = scope0;
+            __item79._scope51 = scope0;
+            __item79._scope52 = scope0;
+            __item79._scope53 = scope0;
+            __item79._scope54 = scope0;
+            __item79._scope55 = scope0;
+            __item79._scope56 = scope0;
+            __item79._scope57 = scope0;
+            __item79._scope58 = scope0;
+            __item79._scope59 = scope0;
+            __item79._scope60 = scope0;
+            __item79._scope61 = scope0;
+            __item79._scope62 = scope0;
+            __item79._scope63 = scope0;
+            __item79._scope64 = scope0;
+            __item79._scope65 = scope0;
+            __item79._scope66 = scope0;
+            __item79._scope67 = scope0;
+            __item79._scope68 = scope0;
+            __item79._scope69 = scope0;
+            __item79._scope70 = scope0;
+            __item79._scope71 = scope0;
+            __item79._scope72 = scope0;
+            __item79._scope73 = scope0;
+            __item79._scope74 = scope0;
+            __item79._scope75 = scope0;
+            __item79._scope76 = scope0;
+            __item79._scope77 = scope0;
+            __item79._scope78 = scope0;
+            __item79._scope79 = scope0;
+            __item79._scope80 = scope0;
+            __Type413AA28C9D227895.bv __item80 =
+__item79;
+            object[] __item81 =
+new object[0 +
+2];
+            __item81[0] = DataTemplate13;
+            __item81[1] = @__that__3;
+            __item80.parentValues = __item81;
+            __Type413AA28C9D227895.bv __item82 =
+__item80;
+            __Type413AA28C9D227895.bv __item83 =
+__item82;
+            __item83.root = @__that__3;
+            __item78.LoadTemplate = __item83.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"RadioGroupTemplate",
+(object)DataTemplate13);
+            global::Microsoft.Maui.Controls.DataTemplate __item84 =
+DataTemplate14;
+            __Type413AA28C9D227895.bx __item85 =
+(new __Type413AA28C9D227895.bx());
+            __item85._scope0 = scope0;
+            __item85._scope1 = scope0;
+            __item85._scope2 = scope0;
+            __item85._scope3 = scope0;
+            __item85._scope4 = scope0;
+            __item85._scope5 = scope0;
+            __item85._scope6 = scope0;
+            __item85._scope7 = scope0;
+            __item85._scope8 = scope0;
+            __item85._scope9 = scope0;
+            __item85._scope10 = scope0;
+            __item85._scope11 = scope0;
+            __item85._scope12 = scope0;
+            __item85._scope13 = scope0;
+            __item85._scope14 = scope0;
+            __item85._scope15 = scope0;
+            __item85._scope16 = scope0;
+            __item85._scope17 = scope0;
+            __item85._scope18 = scope0;
+            __item85._scope19 = scope0;
+            __item85._scope20 = scope0;
+            __item85._scope21 = scope0;
+            __item85._scope22 = scope0;
+            __item85._scope23 = scope0;
+            __item85._scope24 = scope0;
+            __item85._scope25 = scope0;
+            __item85._scope26 = scope0;
+            __item85._scope27 = scope0;
+            __item85._scope28 = scope0;
+            __item85._scope29 = scope0;
+            __item85._scope30 = scope0;
+            __item85._scope31 = scope0;
+            __item85._scope32 = scope0;
+            __item85._scope33 = scope0;
+            __item85._scope34 = scope0;
+            __item85._scope35 = scope0;
+            __item85._scope36 = scope0;
+            __item85._scope37 = scope0;
+            __item85._scope38 = scope0;
+            __item85._scope39 = scope0;
+            __item85._scope40 = scope0;
+            __item85._scope41 = scope0;
+            __item85._scope42 = scope0;
+            __item85._scope43 = scope0;
+            __item85._scope44 = scope0;
+            __item85._scope45 = scope0;
+            __item85._scope46 = scope0;
+            __item85._scope47 = scope0;
+            __item85._scope48 = scope0;
+            __item85._scope49 = scope0;
+            __item85._scope50 = scope0;
+            __item85._scope51 = scope0;
+            __item85._scope52 = scope0;
+            __item85._scope53 = scope0;
+            __item85._scope54 = scope0;
+            __item85._scope55 = scope0;
+            __item85._scope56 = scope0;
+            __item85._scope57 = scope0;
+            __item85._scope58 = scope0;
+            __item85._scope59 = scope0;
+            __item85._scope60 = scope0;
+            __item85._scope61 = scope0;
+            __item85._scope62 = scope0;
+            __item85._scope63 = scope0;
+            __item85._scope64 = scope0;
+            __item85._scope65 = scope0;
+            __item85._scope66 = scope0;
+            __item85._scope67 = scope0;
+            __item85._scope68 = scope0;
+            __item85._scope69 = scope0;
+            __item85._scope70 = scope0;
+            __item85._scope71 = scope0;
+            __item85._scope72 = scope0;
+            __item85._scope73 = scope0;
+            __item85._scope74 = scope0;
+            __item85._scope75 = scope0;
+            __item85._scope76 = scope0;
+            __item85._scope77 = scope0;
+            __item85._scope78 = scope0;
+            __item85._scope79 = scope0;
+            __item85._scope80 = scope0;
+            __Type413AA28C9D227895.bx __item86 =
+__item85;
+            object[] __item87 =
+new object[0 +
+2];
+            __item87[0] = DataTemplate14;
+            __item87[1] = @__that__3;
+            __item86.parentValues = __item87;
+            __Type413AA28C9D227895.bx __item88 =
+__item86;
+            __Type413AA28C9D227895.bx __item89 =
+__item88;
+            __item89.root = @__that__3;
+            __item84.LoadTemplate = __item89.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"TextInputMultilineTemplate",
+(object)DataTemplate14);
+            global::Microsoft.Maui.Controls.DataTemplate __item90 =
+DataTemplate15;
+            __Type413AA28C9D227895.bz __item91 =
+(new __Type413AA28C9D227895.bz());
+            __item91._scope0 = scope0;
+            __item91._scope1 = scope0;
+            __item91._scope2 = scope0;
+            __item91._scope3 = scope0;
+            __item91._scope4 = scope0;
+            __item91._scope5 = scope0;
+            __item91._scope6 = scope0;
+            __item91._scope7 = scope0;
+            __item91._scope8 = scope0;
+            __item91._scope9 = scope0;
+            __item91._scope10 = scope0;
+            __item91._scope11 = scope0;
+            __item91._scope12 = scope0;
+            __item91._scope13 = scope0;
+            __item91._scope14 = scope0;
+            __item91._scope15 = scope0;
+            __item91._scope16 = scope0;
+            __item91._scope17 = scope0;
+            __item91._scope18 = scope0;
+            __item91._scope19 = scope0;
+            __item91._scope20 = scope0;
+            __item91._scope21 = scope0;
+            __item91._scope22 = scope0;
+            __item91._scope23 = scope0;
+            __item91._scope24 = scope0;
+            __item91._scope25 = scope0;
+            __item91._scope26 = scope0;
+            __item91._scope27 = scope0;
+            __item91._scope28 = scope0;
+            __item91._scope29 = scope0;
+            __item91._scope30 = scope0;
+            __item91._scope31 = scope0;
+            __item91._scope32 = scope0;
+            __item91._scope33 = scope0;
+            __item91._scope34 = scope0;
+            __item91._scope35 = scope0;
+            __item91._scope36 = scope0;
+            __item91._scope37 = scope0;
+            __item91._scope38 = scope0;
+            __item91._scope39 = scope0;
+            __item91._scope40 = scope0;
+            __item91._scope41 = scope0;
+            __item91._scope42 = scope0;
+            __item91._scope43 = scope0;
+            __item91._scope44 = scope0;
+            __item91._scope45 = scope0;
+            __item91._scope46 = scope0;
+            __item91._scope47 = scope0;
+            __item91._scope48 = scope0;
+            __item91._scope49 = scope0;
+            __item91._scope50 = scope0;
+            __item91._scope51 = scope0;
+            __item91._scope52 = scope0;
+            __item91._scope53 = scope0;
+            __item91._scope54 = scope0;
+            __item91._scope55 = scope0;
+            __item91._scope56 = scope0;
+            __item91._scope57 = scope0;
+            __item91._scope58 = scope0;
+            __item91._scope59 = scope0;
+            __item91._scope60 = scope0;
+            __item91._scope61 = scope0;
+            __item91._scope62 = scope0;
+            __item91._scope63 = scope0;
+            __item91._scope64 = scope0;
+            __item91._scope65 = scope0;
+            __item91._scope66 = scope0;
+            __item91._scope67 = scope0;
+            __item91._scope68 = scope0;
+            __item91._scope69 = scope0;
+            __item91._scope70 = scope0;
+            __item91._scope71 = scope0;
+            __item91._scope72 = scope0;
+            __item91._scope73 = scope0;
+            __item91._scope74 = scope0;
+            __item91._scope75 = scope0;
+            __item91._scope76 = scope0;
+            __item91._scope77 = scope0;
+            __item91._scope78 = scope0;
+            __item91._scope79 = scope0;
+            __item91._scope80 = scope0;
+            __Type413AA28C9D227895.bz __item92 =
+__item91;
+            object[] __item93 =
+new object[0 +
+2];
+            __item93[0] = DataTemplate15;
+            __item93[1] = @__that__3;
+            __item92.parentValues = __item93;
+            __Type413AA28C9D227895.bz __item94 =
+__item92;
+            __Type413AA28C9D227895.bz __item95 =
+__item94;
+            __item95.root = @__that__3;
+            __item90.LoadTemplate = __item95.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"TextInputSingleLineTemplate",
+(object)DataTemplate15);
+            global::Microsoft.Maui.Controls.DataTemplate __item96 =
+DataTemplate16;
+            __Type413AA28C9D227895.ca __item97 =
+(new __Type413AA28C9D227895.ca());
+            __item97._scope0 = scope0;
+            __item97._scope1 = scope0;
+            __item97._scope2 = scope0;
+            __item97._scope3 = scope0;
+            __item97._scope4 = scope0;
+            __item97._scope5 = scope0;
+            __item97._scope6 = scope0;
+            __item97._scope7 = scope0;
+            __item97._scope8 = scope0;
+            __item97._scope9 = scope0;
+            __item97._scope10 = scope0;
+            __item97._scope11 = scope0;
+            __item97._scope12 = scope0;
+            __item97._scope13 = scope0;
+            __item97._scope14 = scope0;
+            __item97._scope15 = scope0;
+            __item97._scope16 = scope0;
+            __item97._scope17 = scope0;
+            __item97._scope18 = scope0;
+            __item97._scope19 = scope0;
+            __item97._scope20 = scope0;
+            __item97._scope21 = scope0;
+            __item97._scope22 = scope0;
+            __item97._scope23 = scope0;
+            __item97._scope24 = scope0;
+            __item97._scope25 = scope0;
+            __item97._scope26 = scope0;
+            __item97._scope27 = scope0;
+            __item97._scope28 = scope0;
+            __item97._scope29 = scope0;
+            __item97._scope30 = scope0;
+            __item97._scope31 = scope0;
+            __item97._scope32 = scope0;
+            __item97._scope33 = scope0;
+            __item97._scope34 = scope0;
+            __item97._scope35 = scope0;
+            __item97._scope36 = scope0;
+            __item97._scope37 = scope0;
+            __item97._scope38 = scope0;
+            __item97._scope39 = scope0;
+            __item97._scope40 = scope0;
+            __item97._scope41 = scope0;
+            __item97._scope42 = scope0;
+            __item97._scope43 = scope0;
+            __item97._scope44 = scope0;
+            __item97._scope45 = scope0;
+            __item97._scope46 = scope0;
+            __item97._scope47 = scope0;
+            __item97._scope48 = scope0;
+            __item97._scope49 = scope0;
+            __item97._scope50 = scope0;
+            __item97._scope51 = scope0;
+            __item97._scope52 = scope0;
+            __item97._scope53 = scope0;
+            __item97._scope54 = scope0;
+            __item97._scope55 = scope0;
+            __item97._scope56 = scope0;
+            __item97._scope57 = scope0;
+            __item97._scope58 = scope0;
+            __item97._scope59 = scope0;
+            __item97._scope60 = scope0;
+            __item97._scope61 = scope0;
+            __item97._scope62 = scope0;
+            __item97._scope63 = scope0;
+            __item97._scope64 = scope0;
+            __item97._scope65 = scope0;
+            __item97._scope66 = scope0;
+            __item97._scope67 = scope0;
+            __item97._scope68 = scope0;
+            __item97._scope69 = scope0;
+            __item97._scope70 = scope0;
+            __item97._scope71 = scope0;
+            __item97._scope72 = scope0;
+            __item97._scope73 = scope0;
+            __item97._scope74 = scope0;
+            __item97._scope75 = scope0;
+            __item97._scope76 = scope0;
+            __item97._scope77 = scope0;
+            __item97._scope78 = scope0;
+            __item97._scope79 = scope0;
+            __item97._scope80 = scope0;
+            __Type413AA28C9D227895.ca __item98 =
+__item97;
+            object[] __item99 =
+new object[0 +
+2];
+            __item99[0] = DataTemplate16;
+            __item99[1] = @__that__3;
+            __item98.parentValues = __item99;
+            __Type413AA28C9D227895.ca __item100 =
+__item98;
+            __Type413AA28C9D227895.ca __item101 =
+__item100;
+            __item101.root = @__that__3;
+            __item96.LoadTemplate = __item101.LoadDataTemplate;
+            @__that__3.Add((global::System.String)"ListItemQuestionnaireTextOutput",
+(object)DataTemplate16);
+            StaticResourceExtension1.Key = (global::System.String)"QuestionnairePageHeaderTemplate";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item102 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item102.Key = (global::System.String)"QuestionnairePageHeaderTemplate";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item103 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item104 =
+__item103;
+            global::System.Type __item105 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item106 =
+new object[0 +
+2];
+            __item106[0] = @__that__2;
+            __item106[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item107 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item106,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"QuestionnairePageHeaderTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item108 =
+__item107;
+            __item104.Add(__item105,
+(object)__item107);
+            __item103.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item108);
+            __item103.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item108);
+            __item103.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(449,
+58)));
+            global::System.Object __item109 =
+__item102.ProvideValue((global::System.IServiceProvider)__item103);
+            @__that__2.QuestionnairePageHeaderTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item109;
+            StaticResourceExtension2.Key = (global::System.String)"BlockHeaderTemplate";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item110 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item110.Key = (global::System.String)"BlockHeaderTemplate";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item111 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item112 =
+__item111;
+            global::System.Type __item113 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item114 =
+new object[0 +
+2];
+            __item114[0] = @__that__2;
+            __item114[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item115 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item114,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"BlockHeaderTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item116 =
+__item115;
+            __item112.Add(__item113,
+(object)__item115);
+            __item111.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item116);
+            __item111.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item116);
+            __item111.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(450,
+58)));
+            global::System.Object __item117 =
+__item110.ProvideValue((global::System.IServiceProvider)__item111);
+            @__that__2.BlockHeaderTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item117;
+            StaticResourceExtension3.Key = (global::System.String)"ListItemQuestionnaireSequentialHeader";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item118 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item118.Key = (global::System.String)"ListItemQuestionnaireSequentialHeader";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item119 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item120 =
+__item119;
+            global::System.Type __item121 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item122 =
+new object[0 +
+2];
+            __item122[0] = @__that__2;
+            __item122[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item123 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item122,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"SequentialHeaderTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item124 =
+__item123;
+            __item120.Add(__item121,
+(object)__item123);
+            __item119.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item124);
+            __item119.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item124);
+            __item119.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(451,
+58)));
+            global::System.Object __item125 =
+__item118.ProvideValue((global::System.IServiceProvider)__item119);
+            @__that__2.SequentialHeaderTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item125;
+            StaticResourceExtension4.Key = (global::System.String)"ListItemQuestionnaireSubsequentialHeader";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item126 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item126.Key = (global::System.String)"ListItemQuestionnaireSubsequentialHeader";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item127 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item128 =
+__item127;
+            global::System.Type __item129 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item130 =
+new object[0 +
+2];
+            __item130[0] = @__that__2;
+            __item130[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item131 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item130,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"SubSequentialHeaderTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item132 =
+__item131;
+            __item128.Add(__item129,
+(object)__item131);
+            __item127.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item132);
+            __item127.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item132);
+            __item127.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(452,
+58)));
+            global::System.Object __item133 =
+__item126.ProvideValue((global::System.IServiceProvider)__item127);
+            @__that__2.SubSequentialHeaderTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item133;
+            StaticResourceExtension5.Key = (global::System.String)"ListItemQuestionnaireTextOutput";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item134 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item134.Key = (global::System.String)"ListItemQuestionnaireTextOutput";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item135 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item136 =
+__item135;
+            global::System.Type __item137 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item138 =
+new object[0 +
+2];
+            __item138[0] = @__that__2;
+            __item138[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item139 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item138,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"TextOutputTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item140 =
+__item139;
+            __item136.Add(__item137,
+(object)__item139);
+            __item135.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item140);
+            __item135.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item140);
+            __item135.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(454,
+58)));
+            global::System.Object __item141 =
+__item134.ProvideValue((global::System.IServiceProvider)__item135);
+            @__that__2.TextOutputTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item141;
+            StaticResourceExtension6.Key = (global::System.String)"ListItemQuestionnaireDateInput";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item142 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item142.Key = (global::System.String)"ListItemQuestionnaireDateInput";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item143 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item144 =
+__item143;
+            global::System.Type __item145 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item146 =
+new object[0 +
+2];
+            __item146[0] = @__that__2;
+            __item146[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item147 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item146,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"DateInputTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item148 =
+__item147;
+            __item144.Add(__item145,
+(object)__item147);
+            __item143.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item148);
+            __item143.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item148);
+            __item143.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(456,
+58)));
+            global::System.Object __item149 =
+__item142.ProvideValue((global::System.IServiceProvider)__item143);
+            @__that__2.DateInputTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item149;
+            StaticResourceExtension7.Key = (global::System.String)"ListItemQuestionnaireIntInput";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item150 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item150.Key = (global::System.String)"ListItemQuestionnaireIntInput";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item151 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item152 =
+__item151;
+            global::System.Type __item153 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item154 =
+new object[0 +
+2];
+            __item154[0] = @__that__2;
+            __item154[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item155 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item154,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"IntInputTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item156 =
+__item155;
+            __item152.Add(__item153,
+(object)__item155);
+            __item151.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item156);
+            __item151.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item156);
+            __item151.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(457,
+58)));
+            global::System.Object __item157 =
+__item150.ProvideValue((global::System.IServiceProvider)__item151);
+            @__that__2.IntInputTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item157;
+            StaticResourceExtension8.Key = (global::System.String)"ListItemQuestionnaireFloatInput";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item158 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item158.Key = (global::System.String)"ListItemQuestionnaireFloatInput";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item159 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item160 =
+__item159;
+            global::System.Type __item161 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item162 =
+new object[0 +
+2];
+            __item162[0] = @__that__2;
+            __item162[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item163 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item162,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"FloatInputTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item164 =
+__item163;
+            __item160.Add(__item161,
+(object)__item163);
+            __item159.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item164);
+            __item159.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item164);
+            __item159.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(458,
+58)));
+            global::System.Object __item165 =
+__item158.ProvideValue((global::System.IServiceProvider)__item159);
+            @__that__2.FloatInputTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item165;
+            StaticResourceExtension9.Key = (global::System.String)"RadioGroupTemplate";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item166 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item166.Key = (global::System.String)"RadioGroupTemplate";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item167 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item168 =
+__item167;
+            global::System.Type __item169 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item170 =
+new object[0 +
+2];
+            __item170[0] = @__that__2;
+            __item170[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item171 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item170,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"RadioButtonTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item172 =
+__item171;
+            __item168.Add(__item169,
+(object)__item171);
+            __item167.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item172);
+            __item167.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item172);
+            __item167.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(459,
+58)));
+            global::System.Object __item173 =
+__item166.ProvideValue((global::System.IServiceProvider)__item167);
+            @__that__2.RadioButtonTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item173;
+            StaticResourceExtension10.Key = (global::System.String)"ListItemQuestionnaireCheckbox";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item174 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item174.Key = (global::System.String)"ListItemQuestionnaireCheckbox";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item175 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item176 =
+__item175;
+            global::System.Type __item177 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item178 =
+new object[0 +
+2];
+            __item178[0] = @__that__2;
+            __item178[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item179 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item178,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"SingleCheckboxTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item180 =
+__item179;
+            __item176.Add(__item177,
+(object)__item179);
+            __item175.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item180);
+            __item175.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item180);
+            __item175.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(460,
+58)));
+            global::System.Object __item181 =
+__item174.ProvideValue((global::System.IServiceProvider)__item175);
+            @__that__2.SingleCheckboxTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item181;
+            StaticResourceExtension11.Key = (global::System.String)"ListItemQuestionnaireRadioText";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item182 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item182.Key = (global::System.String)"ListItemQuestionnaireRadioText";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item183 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item184 =
+__item183;
+            global::System.Type __item185 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item186 =
+new object[0 +
+2];
+            __item186[0] = @__that__2;
+            __item186[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item187 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item186,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"RadioAndTextInputTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item188 =
+__item187;
+            __item184.Add(__item185,
+(object)__item187);
+            __item183.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item188);
+            __item183.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item188);
+            __item183.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(461,
+58)));
+            global::System.Object __item189 =
+__item182.ProvideValue((global::System.IServiceProvider)__item183);
+            @__that__2.RadioAndTextInputTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item189;
+            StaticResourceExtension12.Key = (global::System.String)"TextInputSingleLineTemplate";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item190 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item190.Key = (global::System.String)"TextInputSingleLineTemplate";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item191 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item192 =
+__item191;
+            global::System.Type __item193 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item194 =
+new object[0 +
+2];
+            __item194[0] = @__that__2;
+            __item194[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item195 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item194,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"TextInputSinglelineTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item196 =
+__item195;
+            __item192.Add(__item193,
+(object)__item195);
+            __item191.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item196);
+            __item191.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item196);
+            __item191.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(463,
+58)));
+            global::System.Object __item197 =
+__item190.ProvideValue((global::System.IServiceProvider)__item191);
+            @__that__2.TextInputSinglelineTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item197;
+            StaticResourceExtension13.Key = (global::System.String)"TextInputMultilineTemplate";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item198 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item198.Key = (global::System.String)"TextInputMultilineTemplate";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item199 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item200 =
+__item199;
+            global::System.Type __item201 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item202 =
+new object[0 +
+2];
+            __item202[0] = @__that__2;
+            __item202[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item203 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item202,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"TextInputMultilineTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item204 =
+__item203;
+            __item200.Add(__item201,
+(object)__item203);
+            __item199.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item204);
+            __item199.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item204);
+            __item199.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(464,
+58)));
+            global::System.Object __item205 =
+__item198.ProvideValue((global::System.IServiceProvider)__item199);
+            @__that__2.TextInputMultilineTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item205;
+            StaticResourceExtension14.Key = (global::System.String)"MissingQuestionTemplate";
+            global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item206 =
+(new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
+            __item206.Key = (global::System.String)"MissingQuestionTemplate";
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item207 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
+            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item208 =
+__item207;
+            global::System.Type __item209 =
+typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
+            object[] __item210 =
+new object[0 +
+2];
+            __item210[0] = @__that__2;
+            __item210[1] = @__that__3;
+            global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item211 =
+(new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item210,
+(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"MissingQuestionTemplate"),
+new global::Microsoft.Maui.Controls.Internals.INameScope[]
+{
+scope0,
+scope0,
+scope0},
+(object)@__that__3));
+            global::System.Object __item212 =
+__item211;
+            __item208.Add(__item209,
+(object)__item211);
+            __item207.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
+__item212);
+            __item207.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
+__item212);
+            __item207.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
+(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(466,
+58)));
+            global::System.Object __item213 =
+__item206.ProvideValue((global::System.IServiceProvider)__item207);
+            @__that__2.MissingQuestionTemplate =
+(global::Microsoft.Maui.Controls.DataTemplate)__item213;
+            @__that__3.Add((global::System.String)"QuestionnaireTemplateSelector",
+(object)@__that__2);
+        }
+    }
+}

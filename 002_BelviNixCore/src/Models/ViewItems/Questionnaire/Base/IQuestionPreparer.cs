@@ -1,0 +1,14 @@
+using BelviNix.Core.Models.Database.User.Questionnaire;
+
+namespace BelviNix.Core.Models.ViewItems.Questionnaire.Base;
+
+/// <summary>
+/// Turns a raw question and its answer into blueprints for entries.
+/// </summary>
+public interface IQuestionPreparer
+{
+    IEnumerable<IQuestionnaireEntryBlueprint> Prepare(
+        BasisFrage rawQuestion,
+        BasisAbklaerung rawAnswer,
+        QuestionnairePrepareParameter parameter);
+}

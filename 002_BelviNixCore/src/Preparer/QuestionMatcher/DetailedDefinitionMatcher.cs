@@ -1,0 +1,25 @@
+using BelviNix.Core.Extensions;
+using BelviNix.Core.Models.Database.User.Questionnaire;
+using System;
+
+namespace BelviNix.Core.Preparer.QuestionMatcher;
+
+/// <summary>
+/// Matches text questions (Fragetyp 3) whose Item ends in "I". A null Item or a null Fragetyp never
+/// matches.
+/// </summary>
+public class DetailedDefinitionMatcher : IQuestionMatcher
+{
+    public bool Matches(BasisFrage rawQuestion, BasisAbklaerung rawAnswer, QuestionnairePrepareParameter parameter)
+    {
+        return Matches(rawQuestion);
+    }
+
+    public bool Matches(BasisFrage rawQuestion)
+    {
+        bool icodeEndsWithI = rawQuestion.Item?.EndsWith("I") ?? false;
+        bool typeIsText = rawQuestion.Fragetyp.HasValue && rawQuestion.Fragetyp.Value == 3;
+
+        return icodeEndsWithI && typeIsText;
+    }
+}
