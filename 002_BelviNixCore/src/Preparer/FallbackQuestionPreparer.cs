@@ -7,7 +7,7 @@ using QuestionnaireRadioButton = BelviNix.Core.Models.ViewItems.Questionnaire.It
 using QuestionnaireSingleCheckbox = BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireSingleCheckbox;
 using QuestionnaireTextInput = BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput;
 using QuestionnaireTextOutput = BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextOutput;
-using SHCMobile.Infrastructure.Services;
+using TALLEVIOMobile.Infrastructure.Services;
 
 namespace BelviNix.Core.Preparer;
 
@@ -63,7 +63,7 @@ public class FallbackQuestionPreparer : IQuestionPreparer
             // Unknown types are logged and end in null rather than an empty list, so a caller can
             // tell "no entries built" from "no rule for this type".
             default:
-                ShcLoggingService.Instance.Warn(
+                TallevioLoggingService.Instance.Warn(
                     $"Cannot create question for question type '{rawQuestion.Fragetyp}'!"
                 );
                 break;

@@ -4,7 +4,7 @@ using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
-using BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireDateInput;
+using static BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireDateInput;
 using BelviNix.Core.Preparer.QuestionMatcher;
 using BelviNix.Core.Preparer.QuestionMatcher.ContentTypeMatcher;
 using Blueprints = BelviNix.Core.Models.ViewItems.Questionnaire.Items.Blueprints;
@@ -41,7 +41,7 @@ public class QuestionnaireAdminPreparer : QuestionnaireBasePreparer<RaiAbklaerun
                                                                      [new IntegerQuestionMatcher()] = new ActionQuestionPreparer(Blueprints.SingleDigitInt),
                                                                      [new FloatQuestionMatcher()] = new ActionQuestionPreparer(Blueprints.FloatInput),
                                                                      [new CheckboxAndTextQuestionMatcher()] = new ActionQuestionPreparer(Blueprints.CheckboxAndText),
-                                                                     ["BB51"] = new ActionQuestionPreparer(Blueprints.Age(minAge: 20)),
+                                                                     ["BB51"] = new ActionQuestionPreparer(Blueprints.Age(ageWarning: 20)),
 #region signature
                                                                      ["GG1a1"] = new ActionQuestionPreparer(new QuestionnaireDateInput.AutofillBlueprint()),
                                                                      ["GG1b1"] = new ActionQuestionPreparer(new QuestionnaireDateInput.AutofillBlueprint()),

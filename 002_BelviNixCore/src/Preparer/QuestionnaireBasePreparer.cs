@@ -1,11 +1,10 @@
-using PeltaVex.Infrastructure.Services;
+using TALLEVIOMobile.Infrastructure.Services;
 using BelviNix.Core.Helpers;
 using BelviNix.Core.Models;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
-using BelviNix.Core.Models.ViewItems.Questionnaire.Items.Base;
 using BelviNix.Core.Preparer.QuestionMatcher;
 
 namespace BelviNix.Core.Preparer;

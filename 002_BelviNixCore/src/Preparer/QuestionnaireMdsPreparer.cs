@@ -1,9 +1,8 @@
 using BelviNix.Core.Localization;
-using BelviNix.Core.Models.Abklaerungsteile.ItemBase;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
-using BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireDateInput;
+using static BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireDateInput;
 using BelviNix.Core.Preparer.QuestionMatcher;
 using BelviNix.Core.Preparer.QuestionMatcher.ContentTypeMatcher;
 

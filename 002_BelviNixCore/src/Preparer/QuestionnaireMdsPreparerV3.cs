@@ -1,5 +1,4 @@
 using BelviNix.Core.Localization;
-using BelviNix.Core.Models.Abklaerungsteile.ItemBase;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Items;

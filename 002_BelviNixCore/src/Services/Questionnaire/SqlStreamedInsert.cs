@@ -6,12 +6,6 @@ using SQLite;
 
 namespace BelviNix.Core.Services.Questionnaire;
 
-public interface IStreamedSqlOperation<T>
-{
-	public Task Push(T item);
-	public Task Flush();
-}
-
 public static class TaskCompat
 {
 	private static Task _completedTask;

@@ -1,21 +1,22 @@
 using System;
 using System.Threading.Tasks;
 using BelviNix.Core.Interfaces;
-using SHCMobile.Infrastructure.Interfaces;
-using SHCMobile.Infrastructure.Services;
-using SHCMobile.Infrastructure.ViewModels;
+using TALLEVIOMobile.Infrastructure.Interfaces;
+using TALLEVIOMobile.Infrastructure.Services;
+using TALLEVIOMobile.Infrastructure.ViewModels;
 
 namespace BelviNix.Core.ViewModels.Base;
 
 public class BelviNixBaseViewModel : BaseViewModel
 {
-    protected IShcDialogService DialogService { get; set; }
-    public IShcLoggingService Log { get; set; }
+    protected ITallevioDialogService DialogService { get; set; }
+    public ILogger Log { get; set; }
 
-    public BelviNixBaseViewModel(IShcDialogService shcDialogService)
+    public BelviNixBaseViewModel(ITallevioDialogService shcDialogService)
     {
-        Log = ShcLoggingService.Instance;
+        Log = TallevioLoggingService.Instance;
         DialogService = shcDialogService;
+        PropertyChanged += BaseViewModel_PropertyChanged;
     }
 
     /// <summary>

@@ -1,4 +1,3 @@
-using BelviNix.Core.Database;
 using BelviNix.Core.Enums;
 using BelviNix.Core.Extensions;
 using BelviNix.Core.Helpers;

@@ -21,5 +21,6 @@ public enum ContentType
     Cm,
     Kg,
     RasterInhaltMismatch,
-    IntAndText
+    IntAndText,
+    Gram
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using BelviNix.Core.Helpers;
 using BelviNix.Core.Models.Database.User.Questionnaire;
+using BelviNix.Core.Preparer;
 
 namespace BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 

@@ -1,4 +1,5 @@
 using BelviNix.Core.Models.Database.User.Questionnaire;
+using BelviNix.Core.Preparer;
 
 namespace BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 

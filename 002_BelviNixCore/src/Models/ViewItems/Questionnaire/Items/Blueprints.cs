@@ -8,6 +8,7 @@ using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Validators;
 using BelviNix.Core.Preparer;
+using QuestionMatcher = BelviNix.Core.Preparer.QuestionMatcher;
 using ActionPrepareAction = BelviNix.Core.Preparer.ActionQuestionPreparer.PrepareAction;
 using ActionPrepareActions = BelviNix.Core.Preparer.ActionQuestionPreparer.PrepareActions;
 

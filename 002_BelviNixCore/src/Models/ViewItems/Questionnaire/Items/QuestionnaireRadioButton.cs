@@ -53,9 +53,9 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
         _rawQuestion = rawQuestion;
         _rawAnswer = rawAnswer;
 
-        // Runs on a thread pool thread, so GroupName, Items and the loaded selection may still be
-        // empty when the constructor returns.
-        Task.Run(InitializeAsync);
+        // Fills GroupName, Items and the loaded selection before the constructor returns, so a save
+        // right after loading keeps the stored answer.
+        InitializeAsync();
 
         if (RawQuestion.Muss)
         {
@@ -246,7 +246,7 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
     {
         public override IQuestionnaireEntry Build(IQuestionnaireEntry parent)
         {
-            return new QuestionnaireRadioButton(RawQuestion, RawAnswer, Source, parent);
+            return new QuestionnaireRadioButton(RawQuestion, RawAnswer, Source, parent) { UpdateAction = UpdateAction };
         }
     }
 }

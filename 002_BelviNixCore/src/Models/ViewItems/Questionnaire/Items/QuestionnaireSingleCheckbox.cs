@@ -58,7 +58,7 @@ namespace BelviNix.Core.Models.ViewItems.Questionnaire.Items
         {
             public override IQuestionnaireEntry Build(IQuestionnaireEntry parent)
             {
-                return new QuestionnaireSingleCheckbox(RawQuestion, RawAnswer, Source, parent);
+                return new QuestionnaireSingleCheckbox(RawQuestion, RawAnswer, Source, parent) { UpdateAction = UpdateAction };
             }
         }
     }

@@ -38,6 +38,9 @@ public abstract class TallevioQuestionBlueprint<T> : TallevioQuestionBlueprint
             FillValidators(question);
         }
 
+        WarningValidators?.ForEach(question.AddWarningValidator);
+        question.UpdateAction = UpdateAction;
+
         return question;
     }
 
@@ -68,6 +71,11 @@ public abstract class TallevioQuestionBlueprint<TView, TParsed> : TallevioQuesti
             {
                 FillValidators(parsed);
             }
+        }
+
+        if (question is BaseParsingQuestion<TView, TParsed> parsedQuestion)
+        {
+            ParsedWarningValidators?.ForEach(parsedQuestion.AddParsedWarningValidator);
         }
 
         return question;
