@@ -12,6 +12,10 @@ public interface IRaiNetworkDataService
     /// Sets the organisation server address that the other calls use.
     /// </summary>
     void Init(string organizationUrl);
+    /// <summary>
+    /// Looks the company up at the company lookup and returns its organisation server.
+    /// </summary>
+    Task<BackendData> GetBackendData(string companyId);
     Task<AuthUserResponse> CheckForStaff(string userId);
     Task<AuthResponse> Authenticate(string userId, string password);
     Task<SyncDownload> Sync(CancellationToken cancellationToken);

@@ -30,6 +30,8 @@ public interface ISettingsService
     /// </summary>
     void ClearStorage();
 
+    Task<DateTime> GetLastSyncDate();
+    Task SetLastSyncDate(DateTime date);
     Task<DateTime> GetLastLoginDate();
     Task SetLastLoginDate(DateTime date);
     Task<int> GetLogRetainTimespanDays();

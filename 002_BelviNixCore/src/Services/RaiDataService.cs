@@ -43,8 +43,9 @@ public class RaiDataService : BaseService, IRaiDataService
       cancellationToken.ThrowIfCancellationRequested();
 
       // The total is counted before any rows are written, so the progress maximum stays fixed
-      // during the save; a null download gives a total of 0.
+      // during the save; a null download gives a total of 0. Each save counts its rows from 0.
       UpdateTotalCountOfRowsToProcess(rootData);
+      _processedRowsCount = 0;
 
       SendProgressMessage(AppResources.sync_message_saving);
 
@@ -247,10 +248,10 @@ public class RaiDataService : BaseService, IRaiDataService
 
       await answersTable.DeleteAsync(i => listOfIds.Contains(i.Id)).AnyContext();
 
-      // This second delete compares patient numbers with the Id column, not with Patientennummer.
+      // Then the other answers of the uploaded patients; the download brings the server's copies.
       if (patientennummersToDelete.Count != 0)
       {
-         await answersTable.DeleteAsync(i => patientennummersToDelete.Contains(i.Id)).AnyContext();
+         await answersTable.DeleteAsync(i => patientennummersToDelete.Contains(i.Patientennummer)).AnyContext();
       }
    }
 

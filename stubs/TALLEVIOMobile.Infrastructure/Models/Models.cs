@@ -1,6 +1,7 @@
 // Stands in for the models, enums and base view model of the maker's TALLEVIOMobile.Infrastructure library,
 // which can't be had: only the members the project uses.
 using CommunityToolkit.Mvvm.ComponentModel;
+using Newtonsoft.Json;
 
 namespace TALLEVIOMobile.Infrastructure.Models.Api.Response
 {
@@ -10,6 +11,8 @@ namespace TALLEVIOMobile.Infrastructure.Models.Api.Response
 
     public class AuthUserResponse : TallevioBaseResponse
     {
+        [JsonProperty("user_exists")]
+        public bool UserExists { get; set; }
     }
 
     public class AuthResponse : TallevioBaseResponse
