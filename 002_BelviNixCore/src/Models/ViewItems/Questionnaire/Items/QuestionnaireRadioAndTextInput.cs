@@ -24,6 +24,7 @@ public partial class QuestionnaireRadioAndTextInput : MutableQuestion<string>
     /// </summary>
     [ObservableProperty] private bool _showTextField;
 
+    [property: AnswerValue]
     [ObservableProperty] private QuestionnaireRadioButtonItem _selectedItem;
     
 

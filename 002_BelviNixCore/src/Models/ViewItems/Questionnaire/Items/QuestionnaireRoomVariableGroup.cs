@@ -36,6 +36,7 @@ namespace BelviNix.Core.Models.ViewItems.Questionnaire.Items
         private void SetMainQuestion(QuestionnaireIntInput mainQuestion)
         {
             _mainQuestion = mainQuestion;
+            mainQuestion.PropertyChanged += OnFieldsChanged;
             // _mainQuestion must be set before UpdateView, which reads its value. Both groups hold
             // back their events until these steps finish.
             using (DeferEvents())
@@ -49,9 +50,13 @@ namespace BelviNix.Core.Models.ViewItems.Questionnaire.Items
             }
         }
 
-        private void OnFieldsChanged(object sender, EventArgs e)
+        private void OnFieldsChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            DeferredViewUpdate();
+            // Only a change of the count rebuilds the sets.
+            if (e.PropertyName == nameof(_mainQuestion.Value))
+            {
+                DeferredViewUpdate();
+            }
         }
 
         private void DeferredViewUpdate()
@@ -67,6 +72,12 @@ namespace BelviNix.Core.Models.ViewItems.Questionnaire.Items
         /// </summary>
         private void UpdateView()
         {
+            // The shown sets keep what was entered in their answers before they are discarded.
+            foreach (var question in _visibleChildren.OfType<ITallevioSaveableQuestion>())
+            {
+                question.PrepareRawAnswer();
+            }
+
             _visibleChildren.Clear();
             var count = 0;
             // A null or non-numeric answer counts as zero and shows no sets.
@@ -86,15 +97,15 @@ namespace BelviNix.Core.Models.ViewItems.Questionnaire.Items
             for (int i = 0; i < Math.Min(count, 5); i++)
             {
                 // Every blueprint must build an ITallevioQuestion, since the cast yields null
-                // otherwise.
+                // otherwise. The source is set before building, as a question reads its value
+                // when it is built.
                 var questionnaires = _questionnaireEntryBlueprints
-                    .Select(blueprint => blueprint.Build(this) as ITallevioQuestion)
+                    .Select(blueprint =>
+                    {
+                        SetAnswerSource(blueprint as TallevioQuestionBlueprint, i);
+                        return blueprint.Build(this) as ITallevioQuestion;
+                    })
                     .ToList();
-
-                foreach (var question in questionnaires)
-                {
-                    SetAnswerSource(question, i);
-                }
 
                 _visibleChildren.AddRange(questionnaires!);
             }
@@ -103,8 +114,10 @@ namespace BelviNix.Core.Models.ViewItems.Questionnaire.Items
         /// <summary>
         /// Set index 0 uses Wert, and 1 to 4 use Extension1 to Extension4.
         /// </summary>
-        private void SetAnswerSource(ITallevioQuestion question, int i)
+        private void SetAnswerSource(TallevioQuestionBlueprint question, int i)
         {
+            if (question == null) return;
+
             switch (i)
             {
                 case 0: question.Source = AnswerSource.Wert; break;
