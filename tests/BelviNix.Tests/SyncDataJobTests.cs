@@ -26,7 +26,7 @@ public class SyncDataJobTests
         await db.RaiData.SaveDataToDataBase(Download(Client(7, "Muster")));
         Assert.Equal("Muster", Assert.Single(await db.Database.GetAllAsync<Client>()).Lastname);
 
-        await db.Insert(new RaiAbklaerungHw { Id = 501, Gid = Guid.NewGuid(), Frage_Id = 11, Patientennummer = 7, Wert = "2", Codtr = "4" });
+        await db.Insert(new RaiAbklaerungHw { Id = 501, Gid = Guid.NewGuid(), Frage_Id = 11, Patientennummer = 8, Wert = "2", Codtr = "4" });
         var upload = await db.RaiData.GetDataToSend();
         Assert.Equal(501, Assert.Single(upload.AnswersHw).Id);
         Assert.Empty(upload.AnswersAdmin);
