@@ -2,8 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using BelviNix.Services;
-using BelviNix.Models;
-using Plugin.Fingerprint.Abstractions;
 using BelviNix.Core.Abstractions.Services;
 using System.Threading.Tasks;
 

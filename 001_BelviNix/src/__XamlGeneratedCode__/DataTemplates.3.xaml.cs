@@ -115,14 +115,14 @@ namespace __XamlGeneratedCode__
 
             private static ValidationError GetError(QuestionnaireSingleCheckbox question)
             {
-                // Error is declared on BaseShcQuestion<bool>, so the question is cast to that base
+                // Error is declared on BaseTallevioQuestion<bool>, so the question is cast to that base
                 // before reading or writing it.
-                return ((BaseShcQuestion<bool>)question).Error;
+                return ((BaseTallevioQuestion<bool>)question).Error;
             }
 
             private static void SetError(QuestionnaireSingleCheckbox question, ValidationError error)
             {
-                ((BaseShcQuestion<bool>)question).Error = error;
+                ((BaseTallevioQuestion<bool>)question).Error = error;
             }
         }
     }

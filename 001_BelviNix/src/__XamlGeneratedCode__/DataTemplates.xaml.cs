@@ -2,6 +2,17 @@ namespace __XamlGeneratedCode__
 {
     public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary
     {
+        public __Type413AA28C9D227895()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The hand-written templates of Resources/Styles, which some templates here are built
+        /// from.
+        /// </summary>
+        internal global::BelviNix.Resources.Styles.DataTemplates StyleTemplates { get; } = new();
+
         /// <summary>
         /// Registers templates under string keys before the selector resolves them by key, so
         /// definition order matters.

@@ -23,6 +23,12 @@ public partial class TallevioDatePickerField : DatePickerField
                                 typeof(TallevioDatePickerField),
                                 DefaultIconSize);
 
+    public double IconSize
+    {
+        get => (double)GetValue(IconSizeProperty);
+        set => SetValue(IconSizeProperty, value);
+    }
+
     public TallevioDatePickerField()
     {
         // Needs a running Application. Building this control before one exists would throw.

@@ -2,11 +2,8 @@ using CommunityToolkit.Maui.Extensions;
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls.Compatibility;
 using BelviNix.Core.ViewModels;
-using BelviNix.Core.ViewModels.Popup;
 using BelviNix.Core.Localization;
 using BelviNix.Pages.Base;
-using BelviNix.Popup;
-using BelviNix.Core.ViewModels.Popup.EntryForms;
 using Mopups.Services;
 using BelviNix.Controls;
 

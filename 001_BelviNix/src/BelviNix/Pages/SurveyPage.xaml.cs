@@ -35,7 +35,7 @@ public partial class SurveyPage : TallevioContentPage
     // An index of -1 scrolls to the first element of the scroll view rather than to a question.
     if (e.QuestionIndex == -1)
     {
-      targetElement = MainItemsScrollView.Children[0];
+      targetElement = MainItemsScrollView.Content;
     }
     else
     {

@@ -1,7 +1,6 @@
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using Plainer.Maui.Views;
 using BelviNix.Core.ViewModels;
 
 namespace BelviNix.Pages;

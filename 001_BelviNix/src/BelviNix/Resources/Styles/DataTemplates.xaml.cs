@@ -8,12 +8,18 @@ namespace BelviNix.Resources.Styles;
 
 partial class DataTemplates
 {
+    public DataTemplates()
+    {
+        InitializeComponent();
+        AddDateInputTemplate();
+    }
+
     private DataTemplate? _questionnaireDateInputViewTemplate;
 
     /// <summary>
     /// The template is built once and cached, so the styles are looked up only on first use.
     /// </summary>
-    private DataTemplate GetQuestionnaireDateInputViewTemplate()
+    internal DataTemplate GetQuestionnaireDateInputViewTemplate()
     {
         // Looks in this dictionary first, then in the application resources. A key missing from
         // both throws when the template is first built.

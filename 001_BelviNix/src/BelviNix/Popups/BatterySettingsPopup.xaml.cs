@@ -1,0 +1,28 @@
+using BelviNix.Core.Interfaces;
+using BelviNix.Services;
+using Mopups.Pages;
+using Mopups.Services;
+
+namespace BelviNix.Popups;
+
+/// <summary>
+/// Advises turning off the battery optimisation, which can stop the sync in the background.
+/// </summary>
+public partial class BatterySettingsPopup : PopupPage
+{
+	public BatterySettingsPopup()
+	{
+		InitializeComponent();
+	}
+
+	private async void OnSettingsClicked(object sender, EventArgs e)
+	{
+		await MopupService.Instance.PopAsync();
+		ServiceHelper.GetService<ISystemSettingsService>()?.OpenBatterySettings();
+	}
+
+	private async void OnCancelClicked(object sender, EventArgs e)
+	{
+		await MopupService.Instance.PopAsync();
+	}
+}

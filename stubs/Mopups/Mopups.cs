@@ -1,0 +1,61 @@
+// Stands in for Mopups, which can't be had here: popup pages laid over the current page. The
+// service keeps them in its stack, top last, and whoever draws the screen shows the top one.
+using Mopups.Pages;
+
+namespace Mopups.Pages
+{
+    public class PopupPage : ContentPage
+    {
+        public static readonly BindableProperty CloseWhenBackgroundIsClickedProperty =
+            BindableProperty.Create(nameof(CloseWhenBackgroundIsClicked), typeof(bool), typeof(PopupPage), true);
+
+        public bool CloseWhenBackgroundIsClicked
+        {
+            get => (bool)GetValue(CloseWhenBackgroundIsClickedProperty);
+            set => SetValue(CloseWhenBackgroundIsClickedProperty, value);
+        }
+    }
+}
+
+namespace Mopups.Services
+{
+    public class MopupService
+    {
+        private readonly List<PopupPage> _popupStack = new();
+
+        public static MopupService Instance { get; } = new();
+
+        public IReadOnlyList<PopupPage> PopupStack => _popupStack;
+
+        public Task PushAsync(PopupPage page, bool animate = true)
+        {
+            // Parented to the application, so the page finds its resources and services.
+            page.Parent = Application.Current;
+            _popupStack.Add(page);
+            page.SendAppearing();
+            return Task.CompletedTask;
+        }
+
+        public Task PopAsync(bool animate = true)
+        {
+            if (_popupStack.Count == 0)
+            {
+                return Task.CompletedTask;
+            }
+
+            var page = _popupStack[^1];
+            _popupStack.Remove(page);
+            page.SendDisappearing();
+            page.Parent = null;
+            return Task.CompletedTask;
+        }
+    }
+}
+
+namespace Mopups.Hosting
+{
+    public static class AppHostBuilderExtensions
+    {
+        public static MauiAppBuilder ConfigureMopups(this MauiAppBuilder builder) => builder;
+    }
+}
