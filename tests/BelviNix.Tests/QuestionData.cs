@@ -9,7 +9,7 @@ namespace BelviNix.Tests;
 public static class QuestionData
 {
     public static Client Client(int patientId, string lastname, string firstname = "Anna") =>
-        new() { PatientId = patientId, Lastname = lastname, Firstname = firstname, Codtr = "2" };
+        new() { SpitexId = patientId, PatientId = patientId, Lastname = lastname, Firstname = firstname, Codtr = "2" };
 
     public static Staff Staff(long id) => new() { Id = id, Firstname = "Eva", Lastname = "Pflege", Nickname = "EP", Codtr = "2" };
 

@@ -1,0 +1,46 @@
+using BelviNix.Core.Helpers;
+using Device;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui;
+using TALLEVIOMobile.Infrastructure.Interfaces;
+
+namespace BelviNix.Tests;
+
+/// <summary>
+/// The phone with the app, started once for all tests of the Phone collection: MAUI allows one
+/// app per process. Each test restarts the app over the rows it needs.
+/// </summary>
+public sealed class PhoneFixture : IDisposable
+{
+    private readonly string _folder = Directory.CreateTempSubdirectory("belvinix-phone").FullName;
+
+    public PhoneFixture()
+    {
+        Phone = Phone.Start(typeof(App).Assembly, _folder, "Google");
+    }
+
+    public Phone Phone { get; }
+
+    public IServiceProvider Services => IPlatformApplication.Current!.Services;
+
+    /// <summary>
+    /// Closes the app, leaves the database with just the given rows and the settings empty, and
+    /// opens the app again; returns the screen.
+    /// </summary>
+    public async Task<string> Restart(params object[] rows)
+    {
+        Phone.Close();
+        Services.GetRequiredService<ILocalStorageService>().ClearStorage();
+        var database = Services.GetRequiredService<IDatabaseService>().GetConnection();
+        foreach (var type in DataBaseHelper.GetAllModelTypes()) await database.DeleteAllAsync(await database.GetMappingAsync(type));
+        foreach (var row in rows) await database.InsertOrReplaceAsync(row);
+        return Phone.Launch();
+    }
+
+    public void Dispose() => Directory.Delete(_folder, true);
+}
+
+[CollectionDefinition(nameof(PhoneCollection))]
+public class PhoneCollection : ICollectionFixture<PhoneFixture>
+{
+}
