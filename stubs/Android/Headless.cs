@@ -287,7 +287,10 @@ internal sealed class PlatformServices(IServiceProvider services, HeadlessAlerts
     private readonly Dictionary<string, object> _platformServices = new()
     {
         ["Microsoft.Maui.Controls.DisplayAlert"] = new Func<Page, AlertArguments, Task<bool>>(async (_, alert) =>
-            alert.Accept != null && await alerts.Ask(alert.Title, alert.Message, [alert.Accept, alert.Cancel]) == alert.Accept),
+        {
+            var choice = await alerts.Ask(alert.Title, alert.Message, [alert.Accept, alert.Cancel]);
+            return alert.Accept != null && choice == alert.Accept;
+        }),
         ["Microsoft.Maui.Controls.DisplayActionSheet"] = new Func<Page, ActionSheetArguments, Task<string>>((_, sheet) =>
             alerts.Ask(sheet.Title, null, [.. sheet.Buttons, sheet.Destruction, sheet.Cancel])),
         ["Microsoft.Maui.Controls.DisplayPrompt"] = new Func<Page, PromptArguments, Task<string>>(async (_, prompt) =>

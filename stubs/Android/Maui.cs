@@ -119,6 +119,7 @@ namespace Microsoft.Maui.Controls.Handlers.Compatibility
         {
             if (Shell == view) return;
             Shell = (Shell)view;
+            Shell.Handler = this;
             _toolbarTracker = CreateTrackerForToolbar(_toolbar);
             _appearanceTracker = CreateToolbarAppearanceTracker();
             ((IShellController)Shell).AddAppearanceObserver(this, Shell);
