@@ -124,6 +124,7 @@ public sealed class UiLoop : SynchronizationContext
     private readonly BlockingCollection<(SendOrPostCallback Callback, object State)> _queue = new();
     private long _lastWork = Environment.TickCount64;
     private int _running;
+    private int _operations;
 
     public Thread Thread { get; private set; }
 
@@ -154,6 +155,19 @@ public sealed class UiLoop : SynchronizationContext
     }
 
     public override SynchronizationContext CreateCopy() => this;
+
+    /// <summary>
+    /// Async void methods started on this thread (event handlers, commands) and not yet done.
+    /// </summary>
+    public int PendingOperations => _operations;
+
+    public override void OperationStarted() => Interlocked.Increment(ref _operations);
+
+    public override void OperationCompleted()
+    {
+        Interlocked.Decrement(ref _operations);
+        Interlocked.Exchange(ref _lastWork, Environment.TickCount64);
+    }
 
     public void Start()
     {

@@ -113,13 +113,35 @@ public sealed class Phone
     public void Run(Action work) => HeadlessPlatform.Loop.Send(_ => work(), null);
 
     /// <summary>
-    /// Waits until the app has done what the input started, then returns the screen.
+    /// Waits until the screen shows what the condition asks for, ten seconds at most; returns the
+    /// screen.
+    /// </summary>
+    public string WaitFor(Func<string, bool> condition)
+    {
+        var deadline = DateTime.UtcNow.AddSeconds(10);
+        var screen = Screen;
+        while (!condition(screen) && DateTime.UtcNow < deadline)
+        {
+            Thread.Sleep(50);
+            screen = Screen;
+        }
+
+        return screen;
+    }
+
+    /// <summary>
+    /// Waits until the app has done what the input started (no handler or command still running),
+    /// or, when something waits for the user, until the UI thread has been idle a moment; then
+    /// returns the screen.
     /// </summary>
     private string Settle()
     {
-        var deadline = DateTime.UtcNow.AddSeconds(10);
-        while (!HeadlessPlatform.Loop.IsQuiet(Quiet) && DateTime.UtcNow < deadline)
+        var start = DateTime.UtcNow;
+        var loop = HeadlessPlatform.Loop;
+        while (DateTime.UtcNow - start < TimeSpan.FromSeconds(10))
         {
+            var waitsForUser = HeadlessPlatform.Alerts.Current != null || DateTime.UtcNow - start > TimeSpan.FromSeconds(2);
+            if (loop.IsQuiet(Quiet) && (loop.PendingOperations == 0 || waitsForUser)) break;
             Thread.Sleep(20);
         }
 

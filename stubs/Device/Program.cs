@@ -6,16 +6,40 @@ var settings = args.Chunk(2).Where(pair => pair.Length == 2).ToDictionary(pair =
 var phone = Phone.Start(typeof(BelviNix.App).Assembly,
     settings.GetValueOrDefault("--data", Path.Combine(Path.GetTempPath(), "belvinix-device")),
     settings.GetValueOrDefault("--manufacturer", "Google"));
-Console.Write(phone.Screen);
+var shown = phone.Screen;
+Console.Write(shown);
+var screenLock = new object();
+var handlingInput = false;
+
+// The screen is printed again when it changes without input, e.g. when a list has loaded.
+new Thread(() =>
+{
+    while (true)
+    {
+        Thread.Sleep(300);
+        lock (screenLock)
+        {
+            if (handlingInput) continue;
+            var screen = phone.Screen;
+            if (screen != shown) Console.Write(shown = screen);
+        }
+    }
+}) { IsBackground = true }.Start();
 
 while (phone.IsAppRunning && Console.ReadLine() is { } line && line.Trim() != "quit")
 {
+    lock (screenLock) handlingInput = true;
     try
     {
-        Console.Write(phone.Send(line));
+        var screen = phone.Send(line);
+        lock (screenLock) Console.Write(shown = screen);
     }
     catch (Exception e)
     {
         Console.WriteLine("(" + (e.InnerException ?? e).Message + ")");
+    }
+    finally
+    {
+        lock (screenLock) handlingInput = false;
     }
 }

@@ -8,9 +8,11 @@ public class ClientListTests(PhoneFixture fixture)
     [Fact]
     public async Task The_app_starts_through_its_activity_and_shows_the_clients()
     {
-        Assert.Contains("No entries.", await fixture.Restart());
+        await fixture.Restart();
+        Assert.Contains("No entries.", fixture.Phone.WaitFor(screen => screen.Contains("No entries.")));
 
-        var screen = await fixture.Restart(Client(7, "Muster"), Client(8, "Keller", "Beat"));
+        await fixture.Restart(Client(7, "Muster"), Client(8, "Keller", "Beat"));
+        var screen = fixture.Phone.WaitFor(s => s.Contains("Muster"));
 
         Assert.Equal("""
             == Client Data ==
@@ -29,12 +31,14 @@ public class ClientListTests(PhoneFixture fixture)
     {
         await fixture.Restart(Client(7, "Muster"), Client(8, "Meier"), Client(9, "Keller"));
 
-        var screen = fixture.Phone.Send("type 1 me");
+        fixture.Phone.Send("type 1 me");
+        var screen = fixture.Phone.WaitFor(s => !s.Contains("Muster"));
         Assert.Contains("Meier, Anna", screen);
         Assert.DoesNotContain("Muster", screen);
         Assert.DoesNotContain("Keller", screen);
 
-        Assert.Contains("Muster, Anna", fixture.Phone.Send("type 1 "));
+        fixture.Phone.Send("type 1 ");
+        Assert.Contains("Muster, Anna", fixture.Phone.WaitFor(s => s.Contains("Muster")));
     }
 
     [Fact]
