@@ -4,6 +4,10 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
 using TALLEVIOMobile.Infrastructure.Interfaces;
 
+// MAUI's statics (dispatcher, Essentials, the current application) are per process, so the tests
+// run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BelviNix.Tests;
 
 /// <summary>
