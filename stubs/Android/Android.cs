@@ -128,8 +128,7 @@ namespace Android.Content.Res
     using Android.Util;
 
     /// <summary>
-    /// The system's resources: of the dimensions only the status bar height, 24 dp as on a phone
-    /// without a notch.
+    /// The system's resources: of the dimensions only the status bar height.
     /// </summary>
     public class Resources
     {
@@ -137,11 +136,16 @@ namespace Android.Content.Res
 
         public DisplayMetrics DisplayMetrics { get; } = new();
 
+        /// <summary>
+        /// In dp; 24 as on a phone without a notch, more on one with a notch.
+        /// </summary>
+        public int StatusBarHeight { get; set; } = 24;
+
         public int GetIdentifier(string name, string defType, string defPackage) =>
             (name, defType, defPackage) == ("status_bar_height", "dimen", "android") ? StatusBarHeightId : 0;
 
         public int GetDimensionPixelSize(int id) =>
-            id == StatusBarHeightId ? (int)(24 * DisplayMetrics.Density) : throw new ArgumentException("Resource ID #" + id);
+            id == StatusBarHeightId ? (int)(StatusBarHeight * DisplayMetrics.Density) : throw new ArgumentException("Resource ID #" + id);
     }
 }
 

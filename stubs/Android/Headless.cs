@@ -258,9 +258,10 @@ internal sealed class HeadlessDispatcherProvider(UiLoop loop) : IDispatcherProvi
 }
 
 /// <summary>
-/// A handler with no platform view: it carries MAUI's context, where pages find their services.
+/// A handler with no platform view: it carries MAUI's context, where pages find their services
+/// and views their effects.
 /// </summary>
-internal sealed class HeadlessHandler(IMauiContext context, Action<string> invoked = null) : IViewHandler
+public sealed class HeadlessHandler(IMauiContext context, Action<string> invoked = null) : IViewHandler
 {
     public object PlatformView => null;
 

@@ -37,10 +37,12 @@ internal sealed class Screen
         _text = new StringBuilder();
         _elements.Clear();
         var alert = HeadlessPlatform.Alerts.Current;
-        var popup = MopupService.Instance.PopupStack.LastOrDefault();
-
         var window = HeadlessPlatform.CurrentWindow;
-        var page = window.Navigation.ModalStack.LastOrDefault() ?? (window.Page as Shell)?.CurrentPage ?? window.Page;
+        var modalPages = window.Navigation.ModalStack;
+        // A toolkit popup is shown on a modal page of its own, over the page beneath it.
+        var toolkitPopup = (modalPages.LastOrDefault() as ContentPage)?.Content as CommunityToolkit.Maui.Views.Popup;
+        View popup = MopupService.Instance.PopupStack.LastOrDefault()?.Content ?? toolkitPopup;
+        var page = modalPages.SkipLast(toolkitPopup == null ? 0 : 1).LastOrDefault() ?? (window.Page as Shell)?.CurrentPage ?? window.Page;
         _interactive = alert == null && popup == null;
         if (page != null)
         {
@@ -56,7 +58,7 @@ internal sealed class Screen
         {
             _interactive = alert == null;
             Line("-- popup --");
-            Walk(popup.Content);
+            Walk(popup);
         }
 
         if (alert != null)

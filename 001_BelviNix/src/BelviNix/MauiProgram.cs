@@ -35,7 +35,10 @@ public static class MauiProgram
             .ConfigureMauiHandlers(handlers =>
             {
                 handlers.AddHandler(typeof(Shell), typeof(CustomShellRenderer));
-            });
+            })
+            // The effects factory, through which a layout's PlatformSafeAreaMarginEffect attaches;
+            // a platform effect needs no routing effect registered.
+            .ConfigureEffects(null);
 
         var services = builder.Services;
 

@@ -28,8 +28,14 @@ namespace TALLEVIOMobile.Infrastructure.Models.Api.Response
 
 namespace TALLEVIOMobile.Infrastructure.Models.Popup
 {
+    /// <summary>
+    /// The texts of a password popup.
+    /// </summary>
     public class PasswordPopupOptions
     {
+        public string Title { get; set; }
+
+        public string Message { get; set; }
     }
 
     public class SyncRaiProgressInfo

@@ -5,7 +5,9 @@ using TALLEVIOMobile.Infrastructure.Models.Popup;
 namespace BelviNix.Popups;
 
 /// <summary>
-/// Asks for a password; closes with the text entered, or with null when cancelled.
+/// Asks for a password under the title and message of its options (for the admin menu
+/// dialog_adminmenu_title and dialog_adminmenu_enterpassword); closes with the text entered, or
+/// with null when cancelled.
 /// </summary>
 public class PasswordPopup : Popup<string>
 {
@@ -23,8 +25,8 @@ public class PasswordPopup : Popup<string>
 			Spacing = 10,
 			Children =
 			{
-				new Label { Text = AppResources.dialog_adminmenu_title, FontAttributes = FontAttributes.Bold },
-				new Label { Text = AppResources.dialog_adminmenu_enterpassword },
+				new Label { Text = options.Title, FontAttributes = FontAttributes.Bold },
+				new Label { Text = options.Message },
 				password,
 				ok,
 				cancel
