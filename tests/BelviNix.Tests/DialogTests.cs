@@ -52,7 +52,7 @@ public class DialogTests(PhoneFixture fixture)
     {
         await fixture.Restart();
 
-        fixture.Phone.Run(() => Dialogs.ShowNotImplementedToast());
+        await fixture.Phone.Run(() => Dialogs.ShowNotImplementedToast());
         Assert.Contains("[toast] " + AppResources.feature_not_implemented, fixture.Phone.Screen);
 
         var alert = fixture.Phone.Run(() => Dialogs.ShowLicenseExceededMessage());
