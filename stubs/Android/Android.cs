@@ -1,5 +1,6 @@
 // Stands in for the Android types the app uses (Mono.Android): an activity, the application and
-// its context, the attributes of the manifest, and the screen's metrics.
+// its context, the attributes of the manifest, the screen's metrics, and the intents of the
+// settings screens.
 namespace Android.App
 {
     using Android.Content;
@@ -100,6 +101,28 @@ namespace Android.Content
     public class Context
     {
         public Resources Resources { get; } = new();
+
+        /// <summary>
+        /// Raised for every activity started; the device shows it.
+        /// </summary>
+        public static event Action<Intent> ActivityStarted;
+
+        public void StartActivity(Intent intent) => ActivityStarted?.Invoke(intent);
+    }
+
+    public class Intent(string action)
+    {
+        public string Action { get; } = action;
+    }
+}
+
+namespace Android.Provider
+{
+    public static class Settings
+    {
+        public const string ActionSettings = "android.settings.SETTINGS";
+
+        public const string ActionIgnoreBatteryOptimizationSettings = "android.settings.IGNORE_BATTERY_OPTIMIZATION_SETTINGS";
     }
 }
 

@@ -124,6 +124,11 @@ namespace Microsoft.Maui.Controls.Handlers.Compatibility
             _appearanceTracker = CreateToolbarAppearanceTracker();
             ((IShellController)Shell).AddAppearanceObserver(this, Shell);
             Shell.Navigated += (_, _) => HeadlessPlatform.RealizeShellContent(Shell);
+            // Like Android's renderer, it shows the Shell's item as soon as it becomes the current one.
+            Shell.PropertyChanged += (_, e) =>
+            {
+                if (e.PropertyName == nameof(Shell.CurrentItem)) HeadlessPlatform.RealizeShellContent(Shell);
+            };
             HeadlessPlatform.RealizeShellContent(Shell);
         }
 

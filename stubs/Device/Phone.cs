@@ -74,6 +74,8 @@ public sealed class Phone
         var words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         Run(() =>
         {
+            // Any input returns from an activity the app started.
+            _screen.StartedActivity = null;
             switch (words)
             {
                 case ["back"]:

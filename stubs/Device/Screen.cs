@@ -1,6 +1,7 @@
 // The phone's screen as text: the current page's title, search, toolbar items and visible
 // controls in order, the open popup, alert and toasts. Interactive elements are numbered; only
-// the topmost layer (alert, else popup, else page) takes input.
+// the topmost layer (alert, else popup, else page) takes input. An activity the app started (a
+// settings screen) is shown until the next input.
 using System.Collections;
 using System.Text;
 using CommunityToolkit.Maui.Alerts;
@@ -27,7 +28,10 @@ internal sealed class Screen
     {
         // A short toast stays about two seconds.
         Toast.Shown += toast => _toasts.Add((toast.Text, DateTime.UtcNow.AddSeconds(2)));
+        Android.Content.Context.ActivityStarted += intent => StartedActivity = intent.Action;
     }
+
+    public string StartedActivity { get; set; }
 
     public Element Control(string number) =>
         int.TryParse(number, out var n) && n >= 1 && n <= _elements.Count ? _elements[n - 1] : throw new ArgumentException("no element " + number);
@@ -74,6 +78,7 @@ internal sealed class Screen
 
         _toasts.RemoveAll(toast => toast.Until < DateTime.UtcNow);
         foreach (var toast in _toasts) Line($"[toast] {toast.Text}");
+        if (StartedActivity != null) Line($"[activity] {StartedActivity}");
         return _text.ToString();
     }
 

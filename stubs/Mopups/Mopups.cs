@@ -29,8 +29,9 @@ namespace Mopups.Services
 
         public Task PushAsync(PopupPage page, bool animate = true)
         {
-            // Parented to the application, so the page finds its resources and services.
-            page.Parent = Application.Current;
+            // Laid over the window's page, so the page finds its resources and services and, being in the
+            // window, appears and disappears.
+            page.Parent = Application.Current?.Windows.FirstOrDefault()?.Page;
             _popupStack.Add(page);
             page.SendAppearing();
             return Task.CompletedTask;

@@ -1,4 +1,5 @@
 using BelviNix.Core.Helpers;
+using BelviNix.Core.Interfaces;
 using Device;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
@@ -28,13 +29,16 @@ public sealed class PhoneFixture : IDisposable
     public IServiceProvider Services => IPlatformApplication.Current!.Services;
 
     /// <summary>
-    /// Closes the app, leaves the database with just the given rows and the settings empty, and
-    /// opens the app again; returns the screen.
+    /// Closes the app, leaves the database with just the given rows and the settings empty but for
+    /// the login state, and opens the app again; returns the screen.
     /// </summary>
-    public async Task<string> Restart(params object[] rows)
+    public Task<string> Restart(params object[] rows) => Restart(true, rows);
+
+    public async Task<string> Restart(bool loggedIn, params object[] rows)
     {
         Phone.Close();
         Services.GetRequiredService<ILocalStorageService>().ClearStorage();
+        await Services.GetRequiredService<ISettingsService>().SetIsLoggedIn(loggedIn);
         var database = Services.GetRequiredService<IDatabaseService>().GetConnection();
         foreach (var type in DataBaseHelper.GetAllModelTypes()) await database.DeleteAllAsync(await database.GetMappingAsync(type));
         foreach (var row in rows) await database.InsertOrReplaceAsync(row);

@@ -4,7 +4,8 @@ using BelviNix.Pages;
 namespace BelviNix;
 
 /// <summary>
-/// The client list is the root; the other pages are reached by their routes.
+/// The login and the client list are the roots, reached by "//" and their routes; the login comes
+/// first and leads on to the client list. The other pages are reached by their routes.
 /// </summary>
 public partial class AppShell : Shell
 {

@@ -50,6 +50,9 @@ public static class MauiProgram
         services.AddSingleton<IClientDataProviderService, ClientDataProviderService>();
         services.AddSingleton<IQuestionnaireService, QuestionnaireService>();
         services.AddSingleton<IRaiDataService, RaiDataService>();
+        services.AddSingleton<IRaiNetworkDataService, RaiNetworkDataService>();
+        services.AddSingleton<ISyncService, SyncService>();
+        services.AddSingleton<ISystemSettingsService, SystemSettingsService>();
 
         services.AddSingleton<QuestionnaireAdminPreparer>();
         services.AddSingleton<QuestionnaireAdminPreparerV3>();
@@ -62,11 +65,13 @@ public static class MauiProgram
         services.AddSingleton<ITallevioDialogService, TallevioDialogService>();
         services.AddSingleton<IToastService, ToastService>();
 
+        services.AddTransient<LoginViewModel>();
         services.AddTransient<MainViewModel>();
         services.AddTransient<SurveyTypesViewModel>();
         services.AddTransient<SurveyAssessmentViewModel>();
         services.AddTransient<SurveyViewModel>();
 
+        services.AddTransient<LoginPage>();
         services.AddTransient<MainPage>();
         services.AddTransient<SurveyTypesPage>();
         services.AddTransient<SurveyAssessmentPage>();

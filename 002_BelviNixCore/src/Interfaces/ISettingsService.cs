@@ -18,6 +18,7 @@ public interface ISettingsService
     Task<string> GetServerUrl();
     Task<int> GetStaffId();
 
+    Task<bool> GetIsLoggedIn();
     Task SetIsLoggedIn(bool isLoggedIn);
     Task SetAccessToken(string accessToken);
     Task SetChoosenDate(DateTime date);

@@ -49,9 +49,14 @@ public class SyncService : ISyncService
         await _settingsService.SetStorageFullSync(false).AnyContext();
     }
 
+    /// <summary>
+    /// Clears the values in place, so that whoever follows ActiveSyncProgress keeps following it.
+    /// </summary>
     public void ResetActiveSyncProgress()
     {
-        ActiveSyncProgress = new SyncProgress();
+        ActiveSyncProgress.Message = null;
+        ActiveSyncProgress.Value = 0;
+        ActiveSyncProgress.MaxValue = 0;
     }
 
     private static void SendProgressMessage(string message)

@@ -7,6 +7,8 @@ namespace BelviNix.Core.ViewModels;
 /// </summary>
 public static class Routes
 {
+    public const string Login = "LoginPage";
+    public const string Main = "MainPage";
     public const string SurveyTypes = "SurveyTypesPage";
     public const string SurveyAssessment = "SurveyAssessmentPage";
     public const string Survey = "SurveyPage";

@@ -18,6 +18,10 @@ public interface ITallevioCrashlyticsService
 
 public interface IBaseDialogService
 {
+    /// <summary>
+    /// Closes the popup on top, if one is open.
+    /// </summary>
+    Task HideCurrentPopup(bool animate);
 }
 
 public interface ILogger

@@ -10,9 +10,22 @@ namespace BelviNix.Popups;
 /// </summary>
 public partial class BatterySettingsPopup : PopupPage
 {
+	private readonly TaskCompletionSource _closed = new();
+
 	public BatterySettingsPopup()
 	{
 		InitializeComponent();
+	}
+
+	/// <summary>
+	/// Completes when the popup has been closed.
+	/// </summary>
+	public Task Closed => _closed.Task;
+
+	protected override void OnDisappearing()
+	{
+		base.OnDisappearing();
+		_closed.TrySetResult();
 	}
 
 	private async void OnSettingsClicked(object sender, EventArgs e)

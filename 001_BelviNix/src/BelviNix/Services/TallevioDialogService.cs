@@ -80,9 +80,17 @@ public class TallevioDialogService : BaseDialogService, ITallevioDialogService
         await base.ShowToast(message, durration);
     }
 
+    /// <summary>
+    /// Returns once the popup is closed, so that what follows is not hidden behind it.
+    /// </summary>
     public async Task ShowBatterySettingsPopup()
     {
-        await this.ShowMopup(new BatterySettingsPopup());
+        var popup = new BatterySettingsPopup();
+        await this.ShowMopup(popup);
+        if (MopupService.Instance.PopupStack.Contains(popup))
+        {
+            await popup.Closed;
+        }
     }
 
     private async Task ShowMopup(PopupPage page, bool animate = true)

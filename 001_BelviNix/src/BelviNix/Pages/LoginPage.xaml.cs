@@ -1,0 +1,13 @@
+using BelviNix.Core.ViewModels;
+using BelviNix.Pages.Base;
+
+namespace BelviNix.Pages;
+
+public partial class LoginPage : TallevioContentPage
+{
+    public LoginPage(LoginViewModel loginViewModel)
+    {
+        InitializeComponent();
+        ViewModel = loginViewModel;
+    }
+}
