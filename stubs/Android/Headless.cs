@@ -3,6 +3,7 @@
 // Essentials. The device (stubs/Device) runs the UI thread and answers the alerts.
 using System.Collections.Concurrent;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Android.App;
 using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Dispatching;
@@ -77,14 +78,23 @@ public static class HeadlessPlatform
         {
             scrollView.ScrollToRequested -= OnScrollToRequested;
             scrollView.ScrollToRequested += OnScrollToRequested;
+            // A scroll asked for before the view was shown is done once it is shown.
+            scrollView.SendScrollFinished();
         }
     }
+
+    /// <summary>
+    /// The element each scroll view last scrolled to, for the screen to mark.
+    /// </summary>
+    public static ConditionalWeakTable<ScrollView, Element> ScrolledTo { get; } = new();
 
     private static void OnScrollToRequested(object sender, ScrollToRequestedEventArgs e)
     {
         var scrollView = (ScrollView)sender;
         if (e.Mode == ScrollToMode.Position)
             scrollView.SetScrolledPosition(e.ScrollX, e.ScrollY);
+        else
+            ScrolledTo.AddOrUpdate(scrollView, e.Element);
         scrollView.SendScrollFinished();
     }
 

@@ -1,6 +1,7 @@
 // The phone's screen as text: the current page's title, search, toolbar items and visible
-// controls in order, the open popup, alert and toasts. Interactive elements are numbered; only
-// the topmost layer (alert, else popup, else page) takes input.
+// controls in order (a list item with its icons, a mark where a scroll view has scrolled to), the
+// open popup, alert and toasts. Enabled interactive elements are numbered; only the topmost layer
+// (alert, else popup, else page) takes input.
 using System.Collections;
 using System.Text;
 using CommunityToolkit.Maui.Alerts;
@@ -22,6 +23,7 @@ internal sealed class Screen
     private readonly List<Element> _elements = new();
     private StringBuilder _text;
     private bool _interactive;
+    private IVisualTreeElement _scrolledTo;
 
     public Screen()
     {
@@ -36,6 +38,7 @@ internal sealed class Screen
     {
         _text = new StringBuilder();
         _elements.Clear();
+        _scrolledTo = null;
         var alert = HeadlessPlatform.Alerts.Current;
         var popup = MopupService.Instance.PopupStack.LastOrDefault();
 
@@ -86,8 +89,20 @@ internal sealed class Screen
         return $"{open}{_elements.Count}{close} ";
     }
 
+    /// <summary>
+    /// A disabled element shows, but neither it nor what it holds takes input.
+    /// </summary>
     private void Walk(IVisualTreeElement element)
     {
+        var interactive = _interactive;
+        _interactive &= element is not VisualElement { IsEnabled: false };
+        Show(element);
+        _interactive = interactive;
+    }
+
+    private void Show(IVisualTreeElement element)
+    {
+        if (element != null && element == _scrolledTo) Line("(scrolled here)");
         switch (element)
         {
             case null:
@@ -116,6 +131,12 @@ internal sealed class Screen
                 for (var i = 0; i < (picker.ItemsSource?.Count ?? 0); i++)
                     Line($"    {i} {picker.ItemDisplayBinding switch { null => picker.ItemsSource[i], _ => picker.Items.ElementAtOrDefault(i) }}");
                 return;
+            case DatePicker datePicker:
+                Line($"{Number(new Element(OnType: text => datePicker.Date = text == "" ? null : DateTime.Parse(text)), "{", "}")}date: {datePicker.Date?.ToString(datePicker.Format)}");
+                return;
+            case ScrollView scrollView:
+                _scrolledTo = HeadlessPlatform.ScrolledTo.TryGetValue(scrollView, out var target) && target != scrollView.Content ? target : null;
+                break;
             case ActivityIndicator { IsRunning: true }:
                 Line("(busy)");
                 return;
@@ -146,8 +167,14 @@ internal sealed class Screen
             view.BindingContext = item;
             view.Parent = items;
             var texts = new StringBuilder();
-            foreach (var label in ((IElementController)view).Descendants().OfType<Label>().Where(l => !string.IsNullOrEmpty(l.Text)))
-                texts.Append(texts.Length == 0 ? "" : " | ").Append(label.Text);
+            // Labels show their text, icons their glyph's code.
+            foreach (var text in ((IElementController)view).Descendants().Select(element => element switch
+                     {
+                         Label label => label.Text,
+                         Image { Source: FontImageSource icon } => $"icon {char.ConvertToUtf32(icon.Glyph, 0):X}",
+                         _ => null
+                     }).Where(text => !string.IsNullOrEmpty(text)))
+                texts.Append(texts.Length == 0 ? "" : " | ").Append(text);
             view.Parent = null;
             var tap = items is SelectableItemsView selectable ? new Element(() => selectable.SelectedItem = item) : new Element();
             Line($"{Number(tap, "[", "]")}{texts}");

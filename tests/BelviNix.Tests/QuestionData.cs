@@ -15,6 +15,12 @@ public static class QuestionData
 
     public static RaiAssessment Assessment(long id, string title) => new() { Id = id, Bezeichnung = title, Codtr = "2" };
 
+    /// <summary>
+    /// An answer of client 7 for the first assessment; Codtr "1" completed, "2" draft, "0" locked.
+    /// </summary>
+    public static T Answer<T>(long id, long questionId, string value, string codtr) where T : BasisAbklaerung, new() =>
+        new() { Id = id, Gid = Guid.NewGuid(), Frage_Id = questionId, Patientennummer = 7, Assessment = 1, Datum = DateTime.Now, Wert = value, Codtr = codtr };
+
     public static T Question<T>(long id, string bereich, int laufnr, string item, int? fragetyp,
         string inhalt = null, int? raster = null, string text2 = null, int version = 2, bool muss = false, string icode = null)
         where T : BasisFrage, new() => new()

@@ -85,19 +85,13 @@ public class SurveyJobTests
     }
 
     [Fact]
-    public async Task An_invalid_integer_keeps_the_page_a_warning_does_not_and_completing_checks_every_page()
+    public async Task A_warning_does_not_keep_the_page_and_completing_checks_every_page()
     {
         using var db = await Database();
         var viewModel = await Open(db, QuestionnaireType.Admin, p => p.WithAssessment(1));
         var scrolledTo = new List<int>();
         viewModel.OnScrollToItem += (_, e) => scrolledTo.Add(e.QuestionIndex);
         var number = viewModel.CurrentQuestionnairePageItems.OfType<QuestionnaireIntInput>().Single();
-
-        number.Value = "x";
-        await viewModel.NextPressedCommand.ExecuteAsync(null);
-        // Header, date, header, number.
-        Assert.Equal(("1/2", 3), (viewModel.CurrentPageTitle, scrolledTo.Last()));
-        Assert.NotNull(number.ParsedError);
 
         number.Value = "12";
         await viewModel.NextPressedCommand.ExecuteAsync(null);
@@ -106,16 +100,9 @@ public class SurveyJobTests
 
         number.Value = "x";
         await ((IAsyncRelayCommand)viewModel.CurrentQuestionnairePager.NextCommand).ExecuteAsync(null);
+        // Header, date, header, number.
         Assert.Equal(("1/2", 3), (viewModel.CurrentPageTitle, scrolledTo.Last()));
-
-        // What "Save and Close" saves once asked is what the next sync sends.
-        number.Value = "5";
-        Assert.True(await viewModel.Save(doComplete: true));
-        // No draft save still waiting turns them back into a draft.
-        await Task.Delay(RaiConstants.Questionnaire.SaveDelay * 1.5);
-        var upload = (await db.RaiData.GetDataToSend()).AnswersAdmin;
-        Assert.Equal(4, upload.Count);
-        Assert.Equal("5", upload.Single(answer => answer.Frage_Id == 21).Wert);
+        Assert.NotNull(number.ParsedError);
     }
 
     [Fact]

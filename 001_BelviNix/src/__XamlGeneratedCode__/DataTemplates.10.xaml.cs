@@ -75,7 +75,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).IsEditable, true),
                             null,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.IsEditable, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.IsEditable)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.IsEditable)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension1.TypedBinding).Mode = __BindingExtension1.Mode;
@@ -100,7 +100,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Title, true),
                             static (source, value) => ((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Title = value,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.Title, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Title)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Title)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension2.TypedBinding).Mode = __BindingExtension2.Mode;
@@ -154,7 +154,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Hint, true),
                             static (source, value) => ((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Hint = value,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.Hint, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Hint)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Hint)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension3.TypedBinding).Mode = __BindingExtension3.Mode;
@@ -200,7 +200,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Value, true),
                             static (source, value) => ((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Value = value,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.Value, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Value)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Value)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension4.TypedBinding).Mode = __BindingExtension4.Mode;
@@ -221,7 +221,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Hint, true),
                             static (source, value) => ((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Hint = value,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.Hint, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Hint)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Hint)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension5.TypedBinding).Mode = __BindingExtension5.Mode;
@@ -241,7 +241,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).MaxLength, true),
                             null,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.MaxLength, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.MaxLength)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.MaxLength)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension6.TypedBinding).Mode = __BindingExtension6.Mode;
@@ -291,7 +291,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).HasMaxLength, true),
                             null,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.HasMaxLength, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.HasMaxLength)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.HasMaxLength)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension7.TypedBinding).Mode = __BindingExtension7.Mode;
@@ -341,7 +341,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Value, true),
                             static (source, value) => ((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Value = value,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.Value, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Value)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Value)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension9.TypedBinding).Mode = __BindingExtension9.Mode;
@@ -361,7 +361,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).MaxLength, true),
                             null,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.MaxLength, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.MaxLength)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.MaxLength)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension8.TypedBinding).Mode = __BindingExtension8.Mode;
@@ -388,7 +388,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Error, true),
                             static (source, value) => ((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Error = value,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.Error, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Error)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Error)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension10.TypedBinding).Mode = __BindingExtension10.Mode;
@@ -432,7 +432,7 @@ namespace __XamlGeneratedCode__ {
                             static source => (((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Error, true),
                             static (source, value) => ((global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput)source ).Error = value,
                             new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>[]  {
-                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source.Error, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Error)),
+                                new global::System.Tuple<global::System.Func<global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput, object>, string>(static (global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput source) => source, nameof(global::BelviNix.Core.Models.ViewItems.Questionnaire.Items.QuestionnaireTextInput.Error)),
                             }
                         );
                 ((global::Microsoft.Maui.Controls.BindingBase)__BindingExtension11.TypedBinding).Mode = __BindingExtension11.Mode;

@@ -40,9 +40,11 @@ public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.Re
 			layout.Children.Add(textField);
 
 			var counterLabel = new Label();
-			counterLabel.SetBinding(Label.TextProperty, new Binding("Value.Length")
+			// The number of characters typed and the most allowed, e.g. "3/160".
+			counterLabel.SetBinding(Label.TextProperty, new MultiBinding
 			{
-				StringFormat = "{0}/{Binding MaxLength}"
+				Bindings = { new Binding("Value", converter: (IValueConverter)FindResource("TextLenghtConverter")), new Binding("MaxLength") },
+				StringFormat = "{0}/{1}"
 			});
 			counterLabel.SetValue(VisualElement.StyleProperty, FindResource("MicroLabelStyle"));
 			counterLabel.SetValue(Label.TextColorProperty, Colors.Gray);

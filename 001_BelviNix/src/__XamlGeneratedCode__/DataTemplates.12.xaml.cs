@@ -95,6 +95,9 @@ namespace __XamlGeneratedCode__
                 var radioButton = new RadioButton();
                 radioButton.SetBinding(RadioButton.ContentProperty, new Binding("Title"));
                 radioButton.SetBinding(RadioButton.ValueProperty, new Binding("."));
+                // Checked follows the answer's IsSelected both ways, so deleting the selection
+                // clears the check.
+                radioButton.SetBinding(RadioButton.IsCheckedProperty, new Binding("IsSelected"));
                 radioButton.SetValue(TemplatedView.ControlTemplateProperty, GetResource("RadioButtonControlTemplate"));
                 return radioButton;
             }
@@ -135,6 +138,9 @@ namespace __XamlGeneratedCode__
                 var radioButton = new RadioButton();
                 radioButton.SetBinding(RadioButton.ContentProperty, new Binding("Title"));
                 radioButton.SetBinding(RadioButton.ValueProperty, new Binding("."));
+                // Checked follows the answer's IsSelected both ways, so deleting the selection
+                // clears the check.
+                radioButton.SetBinding(RadioButton.IsCheckedProperty, new Binding("IsSelected"));
                 radioButton.SetValue(TemplatedView.ControlTemplateProperty, GetResource("RadioButtonControlTemplate"));
                 radioButton.CheckedChanged += (_, e) =>
                 {

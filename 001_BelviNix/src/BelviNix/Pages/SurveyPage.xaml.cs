@@ -37,13 +37,32 @@ public partial class SurveyPage : TallevioContentPage
     {
       targetElement = MainItemsScrollView.Content;
     }
-    else
+    else if (e.QuestionIndex >= 0 && e.QuestionIndex < QuestionnaireItemsContainer.Children.Count)
     {
       targetElement = QuestionnaireItemsContainer.Children[e.QuestionIndex] as Element;
     }
 
     if (targetElement is not null)
       await MainItemsScrollView.ScrollToAsync(targetElement, ScrollToPosition.Start, false);
+  }
+
+  protected override void OnAppearing()
+  {
+    // Subscribed before the base class lets the view model load, so its first scroll request
+    // reaches this page.
+    _viewModel.OnScrollToItem += OnScrollToItem;
+    base.OnAppearing();
+  }
+
+  protected override void OnNavigatedTo(NavigatedToEventArgs args)
+  {
+    base.OnNavigatedTo(args);
+    // Shell shows a pushed page before it has its window; the window is there once the
+    // navigation is done.
+    if (this.Window is not null)
+    {
+      this.Window.Stopped += OnWindowStopped;
+    }
   }
 
   protected override void OnDisappearing()

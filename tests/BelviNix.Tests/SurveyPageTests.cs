@@ -1,0 +1,112 @@
+using BelviNix.Core.Helpers;
+using BelviNix.Core.Interfaces;
+using BelviNix.Core.Localization;
+using BelviNix.Core.Models.Database.User.Questionnaire;
+using Microsoft.Extensions.DependencyInjection;
+using TALLEVIOMobile.Infrastructure.Interfaces;
+using static BelviNix.Tests.QuestionData;
+
+namespace BelviNix.Tests;
+
+/// <summary>
+/// A client's modules, the choice of assessment and the survey page on the phone.
+/// </summary>
+[Collection(nameof(PhoneCollection))]
+public class SurveyPageTests(PhoneFixture fixture)
+{
+    /// <summary>
+    /// The app over client 7 with the survey questions and the given answers, logged in as staff 3;
+    /// returns the client's modules.
+    /// </summary>
+    private async Task<string> OpenModules(params object[] answers)
+    {
+        await fixture.Restart([Client(7, "Muster"), Staff(3), Assessment(1, "First"), Assessment(2, "Follow-up"), ..SurveyQuestions(), ..answers]);
+        await fixture.Services.GetRequiredService<ISettingsService>().SetStaffId(3);
+        fixture.Phone.WaitFor(screen => screen.Contains("Muster"));
+        return fixture.Phone.Send("tap 4");
+    }
+
+    /// <summary>
+    /// The first back asks for a second one.
+    /// </summary>
+    private string Back()
+    {
+        fixture.Phone.Send("back");
+        return fixture.Phone.Send("back");
+    }
+
+    private Task<List<T>> Rows<T>() where T : new() =>
+        fixture.Services.GetRequiredService<IDatabaseService>().GetConnection().Table<T>().ToListAsync();
+
+    [Fact]
+    public async Task The_modules_show_their_state_and_open_the_assessment_choice_or_the_survey()
+    {
+        var modules = await OpenModules(Answer<RaiAbklaerungAdmin>(1, 20, "1.1.2024 00:00", "1"),
+            Answer<RaiAbklaerungHw>(2, 10, "draft", "2"), Answer<RaiAbklaerungMds>(3, 30, "locked", "0"));
+        Assert.StartsWith("""
+            == Muster, Anna ==
+            --
+            [1] General Admin | icon F012C
+            [2] RAI | icon F1A7D
+            [3] General MDS | icon F012C
+            [4] RAI home care
+
+            """.ReplaceLineEndings(), modules);
+
+        // An assessed module offers the follow-ups, a new one the first assessment, which opens
+        // the survey.
+        Assert.Matches(@"--\r?\n\[1\] Follow-up\r?\n(\[toast|$)", fixture.Phone.Send("tap 1"));
+        Back();
+        Assert.Matches(@"--\r?\n\[1\] First\r?\n(\[toast|$)", fixture.Phone.Send("tap 4"));
+        Assert.Contains("home care\n--\nA Block A", fixture.Phone.Send("tap 1").ReplaceLineEndings("\n"));
+        Back();
+
+        // A draft opens to go on with it, a locked assessment read-only.
+        Assert.Contains("{1} : draft", fixture.Phone.Send("tap 2"));
+        Back();
+        Assert.Contains("\nDescription M1: locked", fixture.Phone.Send("tap 3"));
+    }
+
+    [Fact]
+    public async Task A_bad_number_keeps_the_page_and_save_and_close_asks_saves_completed_and_returns()
+    {
+        await OpenModules();
+        fixture.Phone.Send("tap 1");
+        fixture.Phone.Send("tap 1");
+        fixture.Phone.Send("type 1 1938-04-12");
+        fixture.Phone.Send("type 2 x");
+        var page = fixture.Phone.Send("tap 4").ReplaceLineEndings("\n");
+        Assert.Contains("(scrolled here)\nQuestion AA2\nDescription AA2\n{2} : x\n" + AppResources.questionnaire_validation_novalue, page);
+        Assert.Contains("[3] 1/2", page);
+
+        fixture.Phone.Send("type 2 5");
+        fixture.Phone.Send("tap 4");
+        fixture.Phone.Send("tap 1");
+        fixture.Phone.Send("type 2 36.6");
+        var alert = fixture.Phone.Send("tap 5");
+        Assert.Contains($"-- alert: {AppResources.dialog_save_title} --\n{AppResources.dialog_AreYouSureToSave}\n[1] {AppResources.dialog_yes}", alert.ReplaceLineEndings("\n"));
+
+        Assert.Contains("[1] General Admin | icon F012C", fixture.Phone.Send("tap 1"));
+        // No draft save still waiting turns them back into a draft.
+        await Task.Delay(RaiConstants.Questionnaire.SaveDelay * 1.5);
+        var upload = (await fixture.Services.GetRequiredService<IRaiDataService>().GetDataToSend()).AnswersAdmin;
+        Assert.Equal(["12.4.1938 00:00", "5", "1", "36.6"], upload.OrderBy(answer => answer.Frage_Id).Select(answer => answer.Wert));
+    }
+
+    [Fact]
+    public async Task Typing_choosing_and_deleting_reach_the_answers_and_stop_saves_the_draft()
+    {
+        await OpenModules();
+        fixture.Phone.Send("tap 3");
+        fixture.Phone.Send("tap 1");
+        Assert.Contains("{1} Description M1: walks\n5/500", fixture.Phone.Send("type 1 walks").ReplaceLineEndings("\n"));
+        fixture.Phone.Send("tap 3");
+        Assert.Contains("(2) ( ) x\n(3) ( ) y\n(4) ( ) z", fixture.Phone.Send("tap 5").ReplaceLineEndings("\n"));
+        fixture.Phone.Send("tap 4");
+
+        fixture.Phone.Send("stop");
+        // Every answer of the questionnaire is saved, answered or not.
+        Assert.Equal(["walks", "3", null], (await Rows<RaiAbklaerungMds>()).Where(row => row.Codtr == "2").OrderBy(row => row.Frage_Id).Select(row => row.Wert));
+        Assert.Contains("[3] General MDS | icon F1A7D", Back());
+    }
+}
