@@ -41,25 +41,26 @@ public class SurveyPageTests(PhoneFixture fixture)
     [Fact]
     public async Task The_modules_show_their_state_and_open_the_assessment_choice_or_the_survey()
     {
-        var modules = await OpenModules(Answer<RaiAbklaerungAdmin>(1, 20, "1.1.2024 00:00", "1"),
-            Answer<RaiAbklaerungHw>(2, 10, "draft", "2"), Answer<RaiAbklaerungMds>(3, 30, "locked", "0"));
+        var modules = await OpenModules(Answer<RaiAbklaerungHw>(1, 10, "draft", "2"),
+            Answer<RaiAbklaerungMds>(2, 30, "locked", "0"), Answer<RaiAbklaerungMh>(3, 40, "1", "1"));
         Assert.StartsWith("""
             == Muster, Anna ==
             --
-            [1] General Admin | icon F012C
+            [1] General Admin
             [2] RAI | icon F1A7D
             [3] General MDS | icon F012C
-            [4] RAI home care
+            [4] RAI home care | icon F012C
 
             """.ReplaceLineEndings(), modules);
 
         // An assessed module offers the follow-ups, a new one the first assessment, which opens
-        // the survey.
-        Assert.Matches(@"--\r?\n\[1\] Follow-up\r?\n(\[toast|$)", fixture.Phone.Send("tap 1"));
+        // the survey; showing its date saves no draft.
+        Assert.Matches(@"--\r?\n\[1\] Follow-up\r?\n(\[toast|$)", fixture.Phone.Send("tap 4"));
         Back();
-        Assert.Matches(@"--\r?\n\[1\] First\r?\n(\[toast|$)", fixture.Phone.Send("tap 4"));
-        Assert.Contains("home care\n--\nA Block A", fixture.Phone.Send("tap 1").ReplaceLineEndings("\n"));
-        Back();
+        Assert.Matches(@"--\r?\n\[1\] First\r?\n(\[toast|$)", fixture.Phone.Send("tap 1"));
+        Assert.Contains("Admin\n--\nA Block A\n1\nQuestion AA1 (AA1)", fixture.Phone.Send("tap 1").ReplaceLineEndings("\n"));
+        await Task.Delay(RaiConstants.Questionnaire.SaveDelay * 1.5);
+        Assert.Contains("[1] General Admin\n", Back().ReplaceLineEndings("\n"));
 
         // A draft opens to go on with it, a locked assessment read-only.
         Assert.Contains("{1} : draft", fixture.Phone.Send("tap 2"));
