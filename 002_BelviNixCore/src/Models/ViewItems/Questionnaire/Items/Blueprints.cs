@@ -129,7 +129,7 @@ public static class Blueprints
                 ]
             },
             _ => throw new InvalidOperationException(
-                $"Only valid for int or float, got {q.Type}")
+                $"Only valid for int or float, got {q.Fragetyp}")
         };
     };
 
