@@ -135,13 +135,8 @@ namespace __XamlGeneratedCode__
             /// </summary>
             internal object LoadDataTemplate()
             {
-                var radioButton = new RadioButton();
-                radioButton.SetBinding(RadioButton.ContentProperty, new Binding("Title"));
-                radioButton.SetBinding(RadioButton.ValueProperty, new Binding("."));
-                // Checked follows the answer's IsSelected both ways, so deleting the selection
-                // clears the check.
-                radioButton.SetBinding(RadioButton.IsCheckedProperty, new Binding("IsSelected"));
-                radioButton.SetValue(TemplatedView.ControlTemplateProperty, GetResource("RadioButtonControlTemplate"));
+                // Built like an answer of a radio question with text.
+                var radioButton = (RadioButton)new bs { root = root }.LoadDataTemplate();
                 radioButton.CheckedChanged += (_, e) =>
                 {
                     if (e.Value && radioButton.Parent?.BindingContext is QuestionnaireRadioButton question)
