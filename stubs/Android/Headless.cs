@@ -1,6 +1,6 @@
 // Stands in for what Android's platform does for MAUI: the UI thread and its dispatcher, the
-// handlers that carry MAUI's context, the Shell's current page, alerts, scrolling and the
-// Essentials. The device (stubs/Device) runs the UI thread and answers the alerts.
+// handlers that carry MAUI's context, the Shell's current page, alerts, picker dialogs, scrolling
+// and the Essentials. The device (stubs/Device) runs the UI thread and answers the alerts.
 using System.Collections.Concurrent;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -55,9 +55,9 @@ public static class HeadlessPlatform
         var context = new MauiContext(new PlatformServices(platformApplication.Services.CreateScope().ServiceProvider, Alerts));
         var window = (Window)platformApplication.Application.CreateWindow(new ActivationState(context));
         CurrentWindow = window;
-        window.DescendantAdded += (_, e) => Enable(e.Element);
+        window.DescendantAdded += (_, e) => Enable(e.Element, context);
         window.Handler = new HeadlessHandler(context);
-        Enable(window.Page);
+        Enable(window.Page, context);
         if (window.Page is Shell shell)
             shell.ToHandler(context);
         else
@@ -68,9 +68,10 @@ public static class HeadlessPlatform
     }
 
     /// <summary>
-    /// Pages show their alerts at once, and scroll views report their scrolling as finished.
+    /// Pages show their alerts at once, scroll views report their scrolling as finished, and
+    /// pickers open their dialog when asked to focus.
     /// </summary>
-    private static void Enable(Element element)
+    private static void Enable(Element element, IMauiContext context)
     {
         if (element is Page page)
             page.IsPlatformEnabled = true;
@@ -81,6 +82,31 @@ public static class HeadlessPlatform
             // A scroll asked for before the view was shown is done once it is shown.
             scrollView.SendScrollFinished();
         }
+
+        if (element is Picker { Handler: null } picker)
+            picker.Handler = new HeadlessHandler(context, (command, args) =>
+            {
+                if (command == nameof(IView.Focus) && args is FocusRequest request) OpenPickerDialog(picker, request);
+            });
+    }
+
+    /// <summary>
+    /// The picker's dialog, as MAUI's picker handler shows it on Android, even for a hidden picker:
+    /// its title, its items and Cancel. Choosing an item selects it; Cancel and back close the
+    /// dialog without choosing. The picker has the focus while the dialog is open.
+    /// </summary>
+    private static void OpenPickerDialog(Picker picker, FocusRequest request)
+    {
+        request.TrySetResult(true);
+        IPicker view = picker;
+        var items = Enumerable.Range(0, view.GetCount()).Select(index => view.GetItem(index) ?? "").ToArray();
+        var dialog = Alerts.Open(picker.Title ?? "", null, [.. items, "Cancel"]);
+        view.IsFocused = true;
+        dialog.Choice.ContinueWith(_ =>
+        {
+            if (dialog.ChosenIndex >= 0 && dialog.ChosenIndex < items.Length) view.SelectedIndex = dialog.ChosenIndex;
+            view.IsFocused = false;
+        }, TaskScheduler.FromCurrentSynchronizationContext());
     }
 
     /// <summary>
@@ -111,7 +137,7 @@ public static class HeadlessPlatform
     /// <summary>
     /// Commands to the application's handler: quitting ends the current activity.
     /// </summary>
-    internal static void Invoke(string command)
+    internal static void Invoke(string command, object args)
     {
         if (command == "Terminate")
             CurrentActivity?.Finish();
@@ -269,9 +295,9 @@ internal sealed class HeadlessDispatcherProvider(UiLoop loop) : IDispatcherProvi
 
 /// <summary>
 /// A handler with no platform view: it carries MAUI's context, where pages find their services
-/// and views their effects.
+/// and views their effects, and hands the commands it is given on.
 /// </summary>
-public sealed class HeadlessHandler(IMauiContext context, Action<string> invoked = null) : IViewHandler
+public sealed class HeadlessHandler(IMauiContext context, Action<string, object> invoked = null) : IViewHandler
 {
     public object PlatformView => null;
 
@@ -293,7 +319,7 @@ public sealed class HeadlessHandler(IMauiContext context, Action<string> invoked
     {
     }
 
-    public void Invoke(string command, object args = null) => invoked?.Invoke(command);
+    public void Invoke(string command, object args = null) => invoked?.Invoke(command, args);
 
     public void DisconnectHandler() => VirtualView = null;
 
@@ -358,7 +384,21 @@ public sealed class HeadlessAlerts
 
         public Task<string> Choice => Answer.Task;
 
-        public void Choose(int index) => Answer.TrySetResult(Buttons[index]);
+        /// <summary>
+        /// The index of the chosen button; -1 while open or when cancelled.
+        /// </summary>
+        public int ChosenIndex { get; private set; } = -1;
+
+        public void Choose(int index)
+        {
+            ChosenIndex = index;
+            Answer.TrySetResult(Buttons[index]);
+        }
+
+        /// <summary>
+        /// Closes the alert without a choice, as the back button does.
+        /// </summary>
+        public void Cancel() => Answer.TrySetResult(null);
     }
 
     private readonly List<Alert> _open = new();

@@ -78,6 +78,10 @@ public sealed class Phone
             _screen.StartedActivity = null;
             switch (words)
             {
+                case ["back"] when HeadlessPlatform.Alerts.Current is { } alert:
+                    // As on Android, back closes an open dialog without a choice.
+                    alert.Cancel();
+                    break;
                 case ["back"]:
                     _activity?.OnBackPressed();
                     break;

@@ -95,6 +95,19 @@ public class SurveyPageTests(PhoneFixture fixture)
     }
 
     [Fact]
+    public async Task The_page_number_offers_the_pages_and_moves_to_the_chosen_one()
+    {
+        await OpenModules(Question<RaiAdminFrage>(24, "C", 1, "CC1", 0));
+        fixture.Phone.Send("tap 1");
+        fixture.Phone.Send("tap 1");
+        Assert.Contains($"-- alert: {AppResources.select_page_number} --\n[1] 1/3 A Block A\n[2] 2/3 B Block B\n[3] 3/3 C Block C\n[4] Cancel\n",
+            fixture.Phone.Send("tap 3").ReplaceLineEndings("\n"));
+        Assert.Contains("--\nC Block C\n", fixture.Phone.Send("tap 3").ReplaceLineEndings("\n"));
+        fixture.Phone.Send("tap 3");
+        Assert.Contains("--\nA Block A\n", fixture.Phone.Send("tap 1").ReplaceLineEndings("\n"));
+    }
+
+    [Fact]
     public async Task Typing_choosing_and_deleting_reach_the_answers_and_stop_saves_the_draft()
     {
         await OpenModules();
