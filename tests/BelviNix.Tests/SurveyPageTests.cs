@@ -100,8 +100,13 @@ public class SurveyPageTests(PhoneFixture fixture)
         await OpenModules(Question<RaiAdminFrage>(24, "C", 1, "CC1", 0));
         fixture.Phone.Send("tap 1");
         fixture.Phone.Send("tap 1");
+        fixture.Phone.Send("type 2 x");
         Assert.Contains($"-- alert: {AppResources.select_page_number} --\n[1] 1/3 A Block A\n[2] 2/3 B Block B\n[3] 3/3 C Block C\n[4] Cancel\n",
             fixture.Phone.Send("tap 3").ReplaceLineEndings("\n"));
+        // A page with an error stays.
+        Assert.Contains("--\nA Block A\n", fixture.Phone.Send("tap 3").ReplaceLineEndings("\n"));
+        fixture.Phone.Send("type 2 5");
+        fixture.Phone.Send("tap 3");
         Assert.Contains("--\nC Block C\n", fixture.Phone.Send("tap 3").ReplaceLineEndings("\n"));
         fixture.Phone.Send("tap 3");
         Assert.Contains("--\nA Block A\n", fixture.Phone.Send("tap 1").ReplaceLineEndings("\n"));

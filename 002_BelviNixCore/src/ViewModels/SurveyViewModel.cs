@@ -190,6 +190,8 @@ public partial class SurveyViewModel : BelviNixBaseViewModel, IQueryAttributable
             ShowPage(index);
         }
 
+        // Set back once the page-number picker has finished applying its own selection.
+        await Task.Yield();
         TargetPageNumber = _pageIndex;
     }
 
