@@ -1,5 +1,4 @@
 // The phone's screen as text: the current page's title, search, toolbar items and visible
-// The phone's screen as text: the current page's title, search, toolbar items and visible
 // controls in order (a list item with its icons, a mark where a scroll view has scrolled to), the
 // open popup, alert and toasts. Enabled interactive elements are numbered; only the topmost layer
 // (alert, else popup, else page) takes input. An activity the app started (a settings screen) is
