@@ -39,15 +39,17 @@ namespace Mopups.Services
 
         public Task PopAsync(bool animate = true)
         {
-            if (_popupStack.Count == 0)
+            return _popupStack.Count == 0 ? Task.CompletedTask : RemovePageAsync(_popupStack[^1], animate);
+        }
+
+        public Task RemovePageAsync(PopupPage page, bool animate = true)
+        {
+            if (_popupStack.Remove(page))
             {
-                return Task.CompletedTask;
+                page.SendDisappearing();
+                page.Parent = null;
             }
 
-            var page = _popupStack[^1];
-            _popupStack.Remove(page);
-            page.SendDisappearing();
-            page.Parent = null;
             return Task.CompletedTask;
         }
     }

@@ -29,6 +29,19 @@ public class DialogTests(PhoneFixture fixture)
     }
 
     [Fact]
+    public async Task Hiding_the_spinner_removes_the_spinner_under_a_later_popup()
+    {
+        await fixture.Restart();
+        await fixture.Phone.Run(() => Dialogs.ShowActivityPopup());
+        await fixture.Phone.Run(() => Dialogs.ShowLoadingPopup("Saving", hideCurrentPopup: false));
+
+        await fixture.Phone.Run(() => Dialogs.HideActivityPopup());
+        Assert.EndsWith("-- popup --\n(busy)\nSaving\n", fixture.Phone.Screen);
+        await fixture.Phone.Run(() => Dialogs.HideCurrentPopup(true));
+        Assert.DoesNotContain("-- popup --", fixture.Phone.Screen);
+    }
+
+    [Fact]
     public async Task The_password_popup_returns_the_typed_text_or_nothing_when_cancelled()
     {
         await fixture.Restart();

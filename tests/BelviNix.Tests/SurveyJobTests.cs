@@ -87,16 +87,20 @@ public class SurveyJobTests
     [Fact]
     public async Task A_warning_does_not_keep_the_page_and_completing_checks_every_page()
     {
-        using var db = await Database();
+        // A birth date question has its own rule ahead of the plain date's.
+        using var db = await Database(Question<RaiAdminFrage>(25, "A", 3, "BB51", 0, "date"));
         var viewModel = await Open(db, QuestionnaireType.Admin, p => p.WithAssessment(1));
         var scrolledTo = new List<int>();
         viewModel.OnScrollToItem += (_, e) => scrolledTo.Add(e.QuestionIndex);
         var number = viewModel.CurrentQuestionnairePageItems.OfType<QuestionnaireIntInput>().Single();
+        var birthday = viewModel.CurrentQuestionnairePageItems.OfType<QuestionnaireDateInput>().Single(date => date.RawQuestion.Item == "BB51");
 
         number.Value = "12";
+        birthday.Value = DateTime.Today.AddYears(-10);
         await viewModel.NextPressedCommand.ExecuteAsync(null);
         Assert.Equal("2/2", viewModel.CurrentPageTitle);
         Assert.NotNull(number.Warning);
+        Assert.Equal(AppResources.questionnaire_admin_validation_bb5age, birthday.Warning?.Message);
 
         number.Value = "x";
         await ((IAsyncRelayCommand)viewModel.CurrentQuestionnairePager.NextCommand).ExecuteAsync(null);

@@ -27,12 +27,13 @@ public class SurveyPageTests(PhoneFixture fixture)
     }
 
     /// <summary>
-    /// The first back asks for a second one.
+    /// Back on an inner page goes back at once, without asking for a second tap.
     /// </summary>
     private string Back()
     {
-        fixture.Phone.Send("back");
-        return fixture.Phone.Send("back");
+        var screen = fixture.Phone.Send("back");
+        Assert.DoesNotContain("Tap again to Exit", screen);
+        return screen;
     }
 
     private Task<List<T>> Rows<T>() where T : new() =>

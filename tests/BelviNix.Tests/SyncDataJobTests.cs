@@ -1,6 +1,8 @@
 using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.Network;
+using TALLEVIOMobile.Infrastructure.Models.Popup;
+using TALLEVIOMobile.Infrastructure.Services;
 using static BelviNix.Tests.QuestionData;
 
 namespace BelviNix.Tests;
@@ -22,16 +24,22 @@ public class SyncDataJobTests
         Assert.Equal(2, (await db.Database.GetAllAsync<Client>()).Count);
         Assert.Equal(3, (await db.Database.GetAllAsync<RaiHwFrage>()).Count);
 
-        // A full list without a client removes it locally.
+        // A full list without a client removes it locally; the second save counts its rows anew.
+        var progress = new List<SyncRaiProgressInfo>();
+        TallevioMessagingService.RaiProgressMessageReceived += progress.Add;
         await db.RaiData.SaveDataToDataBase(Download(Client(7, "Muster")));
+        TallevioMessagingService.RaiProgressMessageReceived -= progress.Add;
         Assert.Equal("Muster", Assert.Single(await db.Database.GetAllAsync<Client>()).Lastname);
+        Assert.All(progress, info => Assert.InRange(info.Value, 0, info.MaxValue));
 
-        await db.Insert(new RaiAbklaerungHw { Id = 501, Gid = Guid.NewGuid(), Frage_Id = 11, Patientennummer = 8, Wert = "2", Codtr = "4" });
+        await db.Insert(new RaiAbklaerungHw { Id = 501, Gid = Guid.NewGuid(), Frage_Id = 11, Patientennummer = 8, Wert = "2", Codtr = "4" },
+            new RaiAbklaerungHw { Id = 8, Gid = Guid.NewGuid(), Frage_Id = 11, Patientennummer = 7, Wert = "1", Codtr = "1" });
         var upload = await db.RaiData.GetDataToSend();
         Assert.Equal(501, Assert.Single(upload.AnswersHw).Id);
         Assert.Empty(upload.AnswersAdmin);
 
+        // The uploaded client's answers go; another client's answer whose Id is that client's number stays.
         await db.RaiData.CleanAnswers(upload);
-        Assert.Equal(500, Assert.Single(await db.Database.GetAllAsync<RaiAbklaerungHw>()).Id);
+        Assert.Equal([8, 500], (await db.Database.GetAllAsync<RaiAbklaerungHw>()).Select(answer => answer.Id).Order());
     }
 }

@@ -43,13 +43,15 @@ public class MainActivity : MauiAppCompatActivity
         // Milliseconds since system start. Unlike wall-clock time, it is unaffected by clock
         // changes.
         ulong currentTime = (ulong)System.Environment.TickCount64;
-        // Exits only if the previous tap came less than 1500 ms ago. For example, taps at 10000
-        // and 11200 exit, but taps at 10000 and 11600 do not.
-        if (_backButtonLastPressed + 1500 > currentTime)
+        // A page pushed onto the navigation stack goes back at once. On the first page back exits
+        // only if the previous tap came less than 1500 ms ago. For example, taps at 10000 and
+        // 11200 exit, but taps at 10000 and 11600 do not.
+        if (Shell.Current?.Navigation.NavigationStack.Count > 1 || _backButtonLastPressed + 1500 > currentTime)
         {
             base.OnBackPressed();
+            return;
         }
-        // Every tap restarts the window, so the next tap is measured from this one.
+        // Each first tap restarts the window, so the next tap is measured from this one.
         _backButtonLastPressed = currentTime;
         var toast = ServiceHelper.GetService<IToastService>();
         toast?.Show("Tap again to Exit", 2000, false);

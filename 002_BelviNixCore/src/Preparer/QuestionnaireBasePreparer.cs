@@ -213,7 +213,7 @@ public abstract class QuestionnaireBasePreparer<AnswerType> :  IQuestionnairePre
         foreach (var subquestion in group.SubQuestions)
         {
             var rawQuestions = parameter.RawQuestionnaire.Questions.Where(i => subquestion.Matches(i));
-            if (rawQuestions == null)
+            if (!rawQuestions.Any())
             {
                 TallevioLoggingService.Instance.Warn($"Group looked for question {subquestion} that were not found in questionnaire! ");
                 continue;
@@ -231,7 +231,7 @@ public abstract class QuestionnaireBasePreparer<AnswerType> :  IQuestionnairePre
         foreach (var subquestion in group.SubQuestions)
         {
             var rawQuestions = parameter.RawQuestionnaire.Questions.Where(i => subquestion.Matches(i));
-            if (rawQuestions == null)
+            if (!rawQuestions.Any())
             {
                 TallevioLoggingService.Instance.Warn($"Group looked for question {subquestion} that were not found in questionnaire! ");
                 continue;
@@ -249,7 +249,7 @@ public abstract class QuestionnaireBasePreparer<AnswerType> :  IQuestionnairePre
         foreach (var subquestion in group.SubQuestions)
         {
             var rawQuestions = parameter.RawQuestionnaire.Questions.Where(i => subquestion.Matches(i));
-            if (rawQuestions == null)
+            if (!rawQuestions.Any())
             {
                 TallevioLoggingService.Instance.Warn($"Group looked for question {subquestion} that were not found in questionnaire! ");
                 continue;

@@ -61,6 +61,7 @@ public class QuestionnaireMdsPreparer : QuestionnaireBasePreparer<RaiAbklaerungM
 
                         [new LongtextMatcher()] = new ActionQuestionPreparer(Blueprints.FreeText(500)),
                         [new DatetimeMatcher()] = new ActionQuestionPreparer(Blueprints.DateTime),
+                        [new DateQuestionMatcher()] = new ActionQuestionPreparer(Blueprints.Date),
                         [new DateTextMatcher()] = new ActionQuestionPreparer(Blueprints.DateAndText),
                         [new IntegerQuestionMatcher()] = new ActionQuestionPreparer(Blueprints.SingleDigitInt),
                         [new FloatQuestionMatcher()] = new ActionQuestionPreparer(Blueprints.FloatInput),

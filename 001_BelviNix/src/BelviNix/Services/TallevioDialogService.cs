@@ -44,11 +44,12 @@ public class TallevioDialogService : BaseDialogService, ITallevioDialogService
     {
         if (_currentActivityPopup != null)
         {
+            var activityPopup = _currentActivityPopup;
             // Cleared before the await so a Show call arriving during the pop animation pushes a
             // fresh spinner.
             _currentActivityPopup = null;
-            // Pops whatever popup is on top of the stack, not necessarily the spinner.
-            await HideCurrentPopup(animate);
+            // Removes the spinner itself, wherever it is on the stack.
+            await MopupService.Instance.RemovePageAsync(activityPopup, animate);
         }
     }
 
@@ -57,7 +58,12 @@ public class TallevioDialogService : BaseDialogService, ITallevioDialogService
         if (hideCurrentPopup)
         {
             // By default the top popup is popped first, so the loading overlay replaces it rather
-            // than stacking on it.
+            // than stacking on it; a popped spinner counts as hidden.
+            if (MopupService.Instance.PopupStack.LastOrDefault() == _currentActivityPopup)
+            {
+                _currentActivityPopup = null;
+            }
+
             await HideCurrentPopup(true);
         }
 

@@ -23,10 +23,9 @@ public class BaseDataProviderService :
 	/// </summary>
 	private async Task<bool> CanEdit(int position)
 	{
-		// GetCurrentStaff can return null when no row matches the stored staff id, so BarmanId is
-		// dereferenced without a guard.
+		// GetCurrentStaff returns null when no row matches the stored staff id, which grants no right.
 		var staff = await GetCurrentStaff();
-		var barmanIds = staff.BarmanId.ToString();
+		var barmanIds = staff?.BarmanId.ToString();
 
 		// Too few digits means no right for that position, rather than an index error.
 		if (string.IsNullOrEmpty(barmanIds) || barmanIds.Length < position + 1)

@@ -86,7 +86,6 @@ internal class DatetimeMatcher : IQuestionMatcher
 
    public bool Matches(BasisFrage rawQuestion)
    {
-      var contentType = rawQuestion.GetContentType();
-      return contentType is ContentType.Date or ContentType.Datetime;
+      return rawQuestion.GetContentType() is ContentType.Datetime;
    }
 }

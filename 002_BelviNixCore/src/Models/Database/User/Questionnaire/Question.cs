@@ -10,14 +10,15 @@ namespace BelviNix.Core.Models.Database.User.Questionnaire;
 /// </summary>
 public class Question : TransferEntity
 {
-    [PrimaryKey]
+    [Indexed(Name = "QuestionIdVersion", Order = 1, Unique = true)]
     public long Id { get; set; }
     [JsonProperty("FORM_ID")]
     public long FormId { get; set; }
     /// <summary>
-    /// Second PrimaryKey attribute; Equals and GetHashCode likewise use Id and Version.
+    /// Second column of the unique key, as a table holds one primary key column; Equals and
+    /// GetHashCode likewise use Id and Version.
     /// </summary>
-    [PrimaryKey]
+    [Indexed(Name = "QuestionIdVersion", Order = 2, Unique = true)]
     public int Version { get; set; }
     public int? Type { get; set; }
     public int? QType { get; set; }

@@ -60,7 +60,7 @@ public class QuestionnaireDateInput : MutableQuestion<DateTime?>
     }
 
     /// <summary>
-    /// For the Date and Datetime content types; the stored text always carries the time.
+    /// For the Datetime content type; the stored text always carries the time.
     /// </summary>
     public class DateTimeBlueprint : Blueprint
     {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Preparer.QuestionMatcher;
@@ -151,9 +152,9 @@ public class QuestionnaireVariableGroup : QuestionnaireGroup, ITallevioQuestion
         var questionsToAdd = new List<ITallevioQuestion>();
         for (var i = 1; i <= count; i++)
         {
-            // Matching is by suffix, in suffix order. With a count of 3, children ending in "1",
-            // then "2", then "3" are added.
-            var queryResult = _children.Where(question => question.RawQuestion.Item.EndsWith(i.ToString()));
+            // Matching is by the trailing number, in its order. With a count of 3, children ending
+            // in "1", then "2", then "3" are added; one ending in "11" waits for a count of 11.
+            var queryResult = _children.Where(question => Regex.Match(question.RawQuestion.Item, @"\d+$").Value == i.ToString());
             questionsToAdd.AddRange(queryResult);
         }
 

@@ -21,7 +21,7 @@ class IntegerDefinitionValidation : IValueValidator<string>
     public ValidationError Validate(string value)
     {
         if(IsEmptyValueValid && string.IsNullOrEmpty(value)) return null;
-        if (!IsEmptyValueValid && !string.IsNullOrEmpty(value))
+        if (!string.IsNullOrEmpty(value))
         {
             string s;
             // Any input longer than one character is rejected, with the length minus one as the
@@ -34,7 +34,7 @@ class IntegerDefinitionValidation : IValueValidator<string>
             else
             {
                 s = string.Concat(value.Where(c => IsAnyOf(c, AcceptedValues) == false));
-                return new ValidationError(ErrorKey, s);
+                return s.Length == 0 ? null : new ValidationError(ErrorKey, s);
             }
         }
         // Reached for empty input when empty is not allowed.
