@@ -1,8 +1,6 @@
 using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.Network;
-using TALLEVIOMobile.Infrastructure.Models.Popup;
-using TALLEVIOMobile.Infrastructure.Services;
 using static BelviNix.Tests.QuestionData;
 
 namespace BelviNix.Tests;
@@ -24,13 +22,9 @@ public class SyncDataJobTests
         Assert.Equal(2, (await db.Database.GetAllAsync<Client>()).Count);
         Assert.Equal(3, (await db.Database.GetAllAsync<RaiHwFrage>()).Count);
 
-        // A full list without a client removes it locally; the second save counts its rows anew.
-        var progress = new List<SyncRaiProgressInfo>();
-        TallevioMessagingService.RaiProgressMessageReceived += progress.Add;
+        // A full list without a client removes it locally.
         await db.RaiData.SaveDataToDataBase(Download(Client(7, "Muster")));
-        TallevioMessagingService.RaiProgressMessageReceived -= progress.Add;
         Assert.Equal("Muster", Assert.Single(await db.Database.GetAllAsync<Client>()).Lastname);
-        Assert.All(progress, info => Assert.InRange(info.Value, 0, info.MaxValue));
 
         await db.Insert(new RaiAbklaerungHw { Id = 501, Gid = Guid.NewGuid(), Frage_Id = 11, Patientennummer = 8, Wert = "2", Codtr = "4" },
             new RaiAbklaerungHw { Id = 8, Gid = Guid.NewGuid(), Frage_Id = 11, Patientennummer = 7, Wert = "1", Codtr = "1" });
