@@ -2,11 +2,11 @@ using global::CommunityToolkit.Maui.Converters;
 using global::Microsoft.Maui.Controls;
 using global::Microsoft.Maui.Graphics;
 
-namespace __XamlGeneratedCode__;
+namespace BelviNix.Resources.Styles;
 
-public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary
+public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
 {
-	private sealed partial class bz
+	private sealed partial class SingleLineTextTemplate
 	{
 		internal object LoadDataTemplate()
 		{

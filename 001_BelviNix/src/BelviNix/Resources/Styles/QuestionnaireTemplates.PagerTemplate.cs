@@ -1,8 +1,8 @@
-namespace __XamlGeneratedCode__
+namespace BelviNix.Resources.Styles
 {
-    public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary
+    public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        private sealed partial class bq
+        private sealed partial class PagerTemplate
         {
             /// <summary>
             /// Builds one instance of the pager row each time the template is realized, so every

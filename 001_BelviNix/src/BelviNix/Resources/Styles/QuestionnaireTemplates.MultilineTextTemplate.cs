@@ -1,6 +1,6 @@
 #pragma warning disable
 
-namespace __XamlGeneratedCode__ {
+namespace BelviNix.Resources.Styles {
     using global::System;
     
     
@@ -10,8 +10,8 @@ namespace __XamlGeneratedCode__ {
     [Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Resources/Styles/DataTemplates.xaml")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
     [Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
-    public partial class __Type413AA28C9D227895 : Microsoft.Maui.Controls.ResourceDictionary {
-        private sealed partial class bx {
+    public partial class QuestionnaireTemplates : Microsoft.Maui.Controls.ResourceDictionary {
+        private sealed partial class MultilineTextTemplate {
             
             /// <summary>
             /// Builds the card for one free-text question and returns its outer VerticalStackLayout

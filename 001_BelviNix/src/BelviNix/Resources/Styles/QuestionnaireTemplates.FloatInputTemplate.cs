@@ -1,4 +1,4 @@
-namespace __XamlGeneratedCode__;
+namespace BelviNix.Resources.Styles;
 
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -6,9 +6,9 @@ using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
 using BelviNix.Converters;
 using UraniumUI.Material.Controls;
 #nullable disable
-public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary {
+public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.ResourceDictionary {
 
-    private sealed partial class bm {
+    private sealed partial class FloatInputTemplate {
 
         /// <summary>
         /// Builds one question block for a decimal answer; the context is expected to be a

@@ -1,4 +1,4 @@
-namespace __XamlGeneratedCode__ {
+namespace BelviNix.Resources.Styles {
     using System;
     using Microsoft.Maui;
     using Microsoft.Maui.Controls;
@@ -6,9 +6,9 @@ namespace __XamlGeneratedCode__ {
     using UraniumUI.Material.Controls;
     
     
-    public partial class __Type413AA28C9D227895 : Microsoft.Maui.Controls.ResourceDictionary {
+    public partial class QuestionnaireTemplates : Microsoft.Maui.Controls.ResourceDictionary {
         
-        private sealed partial class bp {
+        private sealed partial class IntInputTemplate {
             
             /// <summary>
             /// Builds one whole-number question card; every binding path is relative to the item's

@@ -1,8 +1,8 @@
-namespace __XamlGeneratedCode__
+namespace BelviNix.Resources.Styles
 {
-    public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary
+    public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        public __Type413AA28C9D227895()
+        public QuestionnaireTemplates()
         {
             InitializeComponent();
         }
@@ -20,7 +20,7 @@ namespace __XamlGeneratedCode__
         [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
         private void InitializeComponent()
         {
-            global::BelviNix.Converters.TextLenghtConverter @__that__1 =
+            global::BelviNix.Converters.TextLenghtConverter textLenghtConverter =
 (new global::BelviNix.Converters.TextLenghtConverter());
             global::Microsoft.Maui.Controls.ControlTemplate ControlTemplate1 =
 (new global::Microsoft.Maui.Controls.ControlTemplate());
@@ -84,18 +84,18 @@ namespace __XamlGeneratedCode__
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension StaticResourceExtension14 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector @__that__2 =
+            global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector templateSelector =
 (new global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector());
-            __Type413AA28C9D227895 @__that__3 =
-(__Type413AA28C9D227895)this;
+            QuestionnaireTemplates @__that__3 =
+(QuestionnaireTemplates)this;
             global::Microsoft.Maui.Controls.Internals.NameScope scope0 =
 (new global::Microsoft.Maui.Controls.Internals.NameScope());
             @__that__3.Add((global::System.String)"TextLenghtConverter",
-(object)@__that__1);
+(object)textLenghtConverter);
             global::Microsoft.Maui.Controls.ControlTemplate __item0 =
 ControlTemplate1;
-            __Type413AA28C9D227895.bh __item1 =
-(new __Type413AA28C9D227895.bh());
+            QuestionnaireTemplates.RadioButtonControlTemplate __item1 =
+(new QuestionnaireTemplates.RadioButtonControlTemplate());
             __item1._scope0 = scope0;
             __item1._scope1 = scope0;
             __item1._scope2 = scope0;
@@ -177,7 +177,7 @@ ControlTemplate1;
             __item1._scope78 = scope0;
             __item1._scope79 = scope0;
             __item1._scope80 = scope0;
-            __Type413AA28C9D227895.bh __item2 =
+            QuestionnaireTemplates.RadioButtonControlTemplate __item2 =
 __item1;
             object[] __item3 =
 new object[0 +
@@ -185,9 +185,9 @@ new object[0 +
             __item3[0] = ControlTemplate1;
             __item3[1] = @__that__3;
             __item2.parentValues = __item3;
-            __Type413AA28C9D227895.bh __item4 =
+            QuestionnaireTemplates.RadioButtonControlTemplate __item4 =
 __item2;
-            __Type413AA28C9D227895.bh __item5 =
+            QuestionnaireTemplates.RadioButtonControlTemplate __item5 =
 __item4;
             __item5.root = @__that__3;
             __item0.LoadTemplate = __item5.LoadDataTemplate;
@@ -195,8 +195,8 @@ __item4;
 (object)ControlTemplate1);
             global::Microsoft.Maui.Controls.DataTemplate __item6 =
 DataTemplate1;
-            __Type413AA28C9D227895.bi __item7 =
-(new __Type413AA28C9D227895.bi());
+            QuestionnaireTemplates.CollectionEmptyViewTemplate __item7 =
+(new QuestionnaireTemplates.CollectionEmptyViewTemplate());
             __item7._scope0 = scope0;
             __item7._scope1 = scope0;
             __item7._scope2 = scope0;
@@ -278,7 +278,7 @@ DataTemplate1;
             __item7._scope78 = scope0;
             __item7._scope79 = scope0;
             __item7._scope80 = scope0;
-            __Type413AA28C9D227895.bi __item8 =
+            QuestionnaireTemplates.CollectionEmptyViewTemplate __item8 =
 __item7;
             object[] __item9 =
 new object[0 +
@@ -286,9 +286,9 @@ new object[0 +
             __item9[0] = DataTemplate1;
             __item9[1] = @__that__3;
             __item8.parentValues = __item9;
-            __Type413AA28C9D227895.bi __item10 =
+            QuestionnaireTemplates.CollectionEmptyViewTemplate __item10 =
 __item8;
-            __Type413AA28C9D227895.bi __item11 =
+            QuestionnaireTemplates.CollectionEmptyViewTemplate __item11 =
 __item10;
             __item11.root = @__that__3;
             __item6.LoadTemplate = __item11.LoadDataTemplate;
@@ -296,8 +296,8 @@ __item10;
 (object)DataTemplate1);
             global::Microsoft.Maui.Controls.DataTemplate __item12 =
 DataTemplate2;
-            __Type413AA28C9D227895.bj __item13 =
-(new __Type413AA28C9D227895.bj());
+            QuestionnaireTemplates.MissingQuestionTemplate __item13 =
+(new QuestionnaireTemplates.MissingQuestionTemplate());
             __item13._scope0 = scope0;
             __item13._scope1 = scope0;
             __item13._scope2 = scope0;
@@ -379,7 +379,7 @@ DataTemplate2;
             __item13._scope78 = scope0;
             __item13._scope79 = scope0;
             __item13._scope80 = scope0;
-            __Type413AA28C9D227895.bj __item14 =
+            QuestionnaireTemplates.MissingQuestionTemplate __item14 =
 __item13;
             object[] __item15 =
 new object[0 +
@@ -387,9 +387,9 @@ new object[0 +
             __item15[0] = DataTemplate2;
             __item15[1] = @__that__3;
             __item14.parentValues = __item15;
-            __Type413AA28C9D227895.bj __item16 =
+            QuestionnaireTemplates.MissingQuestionTemplate __item16 =
 __item14;
-            __Type413AA28C9D227895.bj __item17 =
+            QuestionnaireTemplates.MissingQuestionTemplate __item17 =
 __item16;
             __item17.root = @__that__3;
             __item12.LoadTemplate = __item17.LoadDataTemplate;
@@ -397,8 +397,8 @@ __item16;
 (object)DataTemplate2);
             global::Microsoft.Maui.Controls.DataTemplate __item18 =
 DataTemplate3;
-            __Type413AA28C9D227895.bk __item19 =
-(new __Type413AA28C9D227895.bk());
+            QuestionnaireTemplates.CheckboxTemplate __item19 =
+(new QuestionnaireTemplates.CheckboxTemplate());
             __item19._scope0 = scope0;
             __item19._scope1 = scope0;
             __item19._scope2 = scope0;
@@ -480,7 +480,7 @@ DataTemplate3;
             __item19._scope78 = scope0;
             __item19._scope79 = scope0;
             __item19._scope80 = scope0;
-            __Type413AA28C9D227895.bk __item20 =
+            QuestionnaireTemplates.CheckboxTemplate __item20 =
 __item19;
             object[] __item21 =
 new object[0 +
@@ -488,9 +488,9 @@ new object[0 +
             __item21[0] = DataTemplate3;
             __item21[1] = @__that__3;
             __item20.parentValues = __item21;
-            __Type413AA28C9D227895.bk __item22 =
+            QuestionnaireTemplates.CheckboxTemplate __item22 =
 __item20;
-            __Type413AA28C9D227895.bk __item23 =
+            QuestionnaireTemplates.CheckboxTemplate __item23 =
 __item22;
             __item23.root = @__that__3;
             __item18.LoadTemplate = __item23.LoadDataTemplate;
@@ -498,8 +498,8 @@ __item22;
 (object)DataTemplate3);
             global::Microsoft.Maui.Controls.DataTemplate __item24 =
 DataTemplate4;
-            __Type413AA28C9D227895.bl __item25 =
-(new __Type413AA28C9D227895.bl());
+            QuestionnaireTemplates.DateInputTemplate __item25 =
+(new QuestionnaireTemplates.DateInputTemplate());
             __item25._scope0 = scope0;
             __item25._scope1 = scope0;
             __item25._scope2 = scope0;
@@ -581,7 +581,7 @@ DataTemplate4;
             __item25._scope78 = scope0;
             __item25._scope79 = scope0;
             __item25._scope80 = scope0;
-            __Type413AA28C9D227895.bl __item26 =
+            QuestionnaireTemplates.DateInputTemplate __item26 =
 __item25;
             object[] __item27 =
 new object[0 +
@@ -589,9 +589,9 @@ new object[0 +
             __item27[0] = DataTemplate4;
             __item27[1] = @__that__3;
             __item26.parentValues = __item27;
-            __Type413AA28C9D227895.bl __item28 =
+            QuestionnaireTemplates.DateInputTemplate __item28 =
 __item26;
-            __Type413AA28C9D227895.bl __item29 =
+            QuestionnaireTemplates.DateInputTemplate __item29 =
 __item28;
             __item29.root = @__that__3;
             __item24.LoadTemplate = __item29.LoadDataTemplate;
@@ -599,8 +599,8 @@ __item28;
 (object)DataTemplate4);
             global::Microsoft.Maui.Controls.DataTemplate __item30 =
 DataTemplate5;
-            __Type413AA28C9D227895.bm __item31 =
-(new __Type413AA28C9D227895.bm());
+            QuestionnaireTemplates.FloatInputTemplate __item31 =
+(new QuestionnaireTemplates.FloatInputTemplate());
             __item31._scope0 = scope0;
             __item31._scope1 = scope0;
             __item31._scope2 = scope0;
@@ -682,7 +682,7 @@ DataTemplate5;
             __item31._scope78 = scope0;
             __item31._scope79 = scope0;
             __item31._scope80 = scope0;
-            __Type413AA28C9D227895.bm __item32 =
+            QuestionnaireTemplates.FloatInputTemplate __item32 =
 __item31;
             object[] __item33 =
 new object[0 +
@@ -690,9 +690,9 @@ new object[0 +
             __item33[0] = DataTemplate5;
             __item33[1] = @__that__3;
             __item32.parentValues = __item33;
-            __Type413AA28C9D227895.bm __item34 =
+            QuestionnaireTemplates.FloatInputTemplate __item34 =
 __item32;
-            __Type413AA28C9D227895.bm __item35 =
+            QuestionnaireTemplates.FloatInputTemplate __item35 =
 __item34;
             __item35.root = @__that__3;
             __item30.LoadTemplate = __item35.LoadDataTemplate;
@@ -700,8 +700,8 @@ __item34;
 (object)DataTemplate5);
             global::Microsoft.Maui.Controls.DataTemplate __item36 =
 DataTemplate6;
-            __Type413AA28C9D227895.bn __item37 =
-(new __Type413AA28C9D227895.bn());
+            QuestionnaireTemplates.PageHeaderTemplate __item37 =
+(new QuestionnaireTemplates.PageHeaderTemplate());
             __item37._scope0 = scope0;
             __item37._scope1 = scope0;
             __item37._scope2 = scope0;
@@ -783,7 +783,7 @@ DataTemplate6;
             __item37._scope78 = scope0;
             __item37._scope79 = scope0;
             __item37._scope80 = scope0;
-            __Type413AA28C9D227895.bn __item38 =
+            QuestionnaireTemplates.PageHeaderTemplate __item38 =
 __item37;
             object[] __item39 =
 new object[0 +
@@ -791,9 +791,9 @@ new object[0 +
             __item39[0] = DataTemplate6;
             __item39[1] = @__that__3;
             __item38.parentValues = __item39;
-            __Type413AA28C9D227895.bn __item40 =
+            QuestionnaireTemplates.PageHeaderTemplate __item40 =
 __item38;
-            __Type413AA28C9D227895.bn __item41 =
+            QuestionnaireTemplates.PageHeaderTemplate __item41 =
 __item40;
             __item41.root = @__that__3;
             __item36.LoadTemplate = __item41.LoadDataTemplate;
@@ -801,8 +801,8 @@ __item40;
 (object)DataTemplate6);
             global::Microsoft.Maui.Controls.DataTemplate __item42 =
 DataTemplate7;
-            __Type413AA28C9D227895.bo __item43 =
-(new __Type413AA28C9D227895.bo());
+            QuestionnaireTemplates.BlockHeaderTemplate __item43 =
+(new QuestionnaireTemplates.BlockHeaderTemplate());
             __item43._scope0 = scope0;
             __item43._scope1 = scope0;
             __item43._scope2 = scope0;
@@ -884,7 +884,7 @@ DataTemplate7;
             __item43._scope78 = scope0;
             __item43._scope79 = scope0;
             __item43._scope80 = scope0;
-            __Type413AA28C9D227895.bo __item44 =
+            QuestionnaireTemplates.BlockHeaderTemplate __item44 =
 __item43;
             object[] __item45 =
 new object[0 +
@@ -892,9 +892,9 @@ new object[0 +
             __item45[0] = DataTemplate7;
             __item45[1] = @__that__3;
             __item44.parentValues = __item45;
-            __Type413AA28C9D227895.bo __item46 =
+            QuestionnaireTemplates.BlockHeaderTemplate __item46 =
 __item44;
-            __Type413AA28C9D227895.bo __item47 =
+            QuestionnaireTemplates.BlockHeaderTemplate __item47 =
 __item46;
             __item47.root = @__that__3;
             __item42.LoadTemplate = __item47.LoadDataTemplate;
@@ -902,8 +902,8 @@ __item46;
 (object)DataTemplate7);
             global::Microsoft.Maui.Controls.DataTemplate __item48 =
 DataTemplate8;
-            __Type413AA28C9D227895.bp __item49 =
-(new __Type413AA28C9D227895.bp());
+            QuestionnaireTemplates.IntInputTemplate __item49 =
+(new QuestionnaireTemplates.IntInputTemplate());
             __item49._scope0 = scope0;
             __item49._scope1 = scope0;
             __item49._scope2 = scope0;
@@ -985,7 +985,7 @@ DataTemplate8;
             __item49._scope78 = scope0;
             __item49._scope79 = scope0;
             __item49._scope80 = scope0;
-            __Type413AA28C9D227895.bp __item50 =
+            QuestionnaireTemplates.IntInputTemplate __item50 =
 __item49;
             object[] __item51 =
 new object[0 +
@@ -993,9 +993,9 @@ new object[0 +
             __item51[0] = DataTemplate8;
             __item51[1] = @__that__3;
             __item50.parentValues = __item51;
-            __Type413AA28C9D227895.bp __item52 =
+            QuestionnaireTemplates.IntInputTemplate __item52 =
 __item50;
-            __Type413AA28C9D227895.bp __item53 =
+            QuestionnaireTemplates.IntInputTemplate __item53 =
 __item52;
             __item53.root = @__that__3;
             __item48.LoadTemplate = __item53.LoadDataTemplate;
@@ -1003,8 +1003,8 @@ __item52;
 (object)DataTemplate8);
             global::Microsoft.Maui.Controls.ControlTemplate __item54 =
 ControlTemplate2;
-            __Type413AA28C9D227895.bq __item55 =
-(new __Type413AA28C9D227895.bq());
+            QuestionnaireTemplates.PagerTemplate __item55 =
+(new QuestionnaireTemplates.PagerTemplate());
             __item55._scope0 = scope0;
             __item55._scope1 = scope0;
             __item55._scope2 = scope0;
@@ -1086,7 +1086,7 @@ ControlTemplate2;
             __item55._scope78 = scope0;
             __item55._scope79 = scope0;
             __item55._scope80 = scope0;
-            __Type413AA28C9D227895.bq __item56 =
+            QuestionnaireTemplates.PagerTemplate __item56 =
 __item55;
             object[] __item57 =
 new object[0 +
@@ -1094,9 +1094,9 @@ new object[0 +
             __item57[0] = ControlTemplate2;
             __item57[1] = @__that__3;
             __item56.parentValues = __item57;
-            __Type413AA28C9D227895.bq __item58 =
+            QuestionnaireTemplates.PagerTemplate __item58 =
 __item56;
-            __Type413AA28C9D227895.bq __item59 =
+            QuestionnaireTemplates.PagerTemplate __item59 =
 __item58;
             __item59.root = @__that__3;
             __item54.LoadTemplate = __item59.LoadDataTemplate;
@@ -1104,8 +1104,8 @@ __item58;
 (object)ControlTemplate2);
             global::Microsoft.Maui.Controls.DataTemplate __item60 =
 DataTemplate10;
-            __Type413AA28C9D227895.br __item61 =
-(new __Type413AA28C9D227895.br());
+            QuestionnaireTemplates.RadioTextTemplate __item61 =
+(new QuestionnaireTemplates.RadioTextTemplate());
             __item61._scope0 = scope0;
             __item61._scope1 = scope0;
             __item61._scope2 = scope0;
@@ -1187,7 +1187,7 @@ DataTemplate10;
             __item61._scope78 = scope0;
             __item61._scope79 = scope0;
             __item61._scope80 = scope0;
-            __Type413AA28C9D227895.br __item62 =
+            QuestionnaireTemplates.RadioTextTemplate __item62 =
 __item61;
             object[] __item63 =
 new object[0 +
@@ -1195,9 +1195,9 @@ new object[0 +
             __item63[0] = DataTemplate10;
             __item63[1] = @__that__3;
             __item62.parentValues = __item63;
-            __Type413AA28C9D227895.br __item64 =
+            QuestionnaireTemplates.RadioTextTemplate __item64 =
 __item62;
-            __Type413AA28C9D227895.br __item65 =
+            QuestionnaireTemplates.RadioTextTemplate __item65 =
 __item64;
             __item65.root = @__that__3;
             __item60.LoadTemplate = __item65.LoadDataTemplate;
@@ -1205,8 +1205,8 @@ __item64;
 (object)DataTemplate10);
             global::Microsoft.Maui.Controls.DataTemplate __item66 =
 DataTemplate11;
-            __Type413AA28C9D227895.bt __item67 =
-(new __Type413AA28C9D227895.bt());
+            QuestionnaireTemplates.SequentialHeaderTemplate __item67 =
+(new QuestionnaireTemplates.SequentialHeaderTemplate());
             __item67._scope0 = scope0;
             __item67._scope1 = scope0;
             __item67._scope2 = scope0;
@@ -1288,7 +1288,7 @@ DataTemplate11;
             __item67._scope78 = scope0;
             __item67._scope79 = scope0;
             __item67._scope80 = scope0;
-            __Type413AA28C9D227895.bt __item68 =
+            QuestionnaireTemplates.SequentialHeaderTemplate __item68 =
 __item67;
             object[] __item69 =
 new object[0 +
@@ -1296,9 +1296,9 @@ new object[0 +
             __item69[0] = DataTemplate11;
             __item69[1] = @__that__3;
             __item68.parentValues = __item69;
-            __Type413AA28C9D227895.bt __item70 =
+            QuestionnaireTemplates.SequentialHeaderTemplate __item70 =
 __item68;
-            __Type413AA28C9D227895.bt __item71 =
+            QuestionnaireTemplates.SequentialHeaderTemplate __item71 =
 __item70;
             __item71.root = @__that__3;
             __item66.LoadTemplate = __item71.LoadDataTemplate;
@@ -1306,8 +1306,8 @@ __item70;
 (object)DataTemplate11);
             global::Microsoft.Maui.Controls.DataTemplate __item72 =
 DataTemplate12;
-            __Type413AA28C9D227895.bu __item73 =
-(new __Type413AA28C9D227895.bu());
+            QuestionnaireTemplates.SubSequentialHeaderTemplate __item73 =
+(new QuestionnaireTemplates.SubSequentialHeaderTemplate());
             __item73._scope0 = scope0;
             __item73._scope1 = scope0;
             __item73._scope2 = scope0;
@@ -1389,7 +1389,7 @@ DataTemplate12;
             __item73._scope78 = scope0;
             __item73._scope79 = scope0;
             __item73._scope80 = scope0;
-            __Type413AA28C9D227895.bu __item74 =
+            QuestionnaireTemplates.SubSequentialHeaderTemplate __item74 =
 __item73;
             object[] __item75 =
 new object[0 +
@@ -1397,9 +1397,9 @@ new object[0 +
             __item75[0] = DataTemplate12;
             __item75[1] = @__that__3;
             __item74.parentValues = __item75;
-            __Type413AA28C9D227895.bu __item76 =
+            QuestionnaireTemplates.SubSequentialHeaderTemplate __item76 =
 __item74;
-            __Type413AA28C9D227895.bu __item77 =
+            QuestionnaireTemplates.SubSequentialHeaderTemplate __item77 =
 __item76;
             __item77.root = @__that__3;
             __item72.LoadTemplate = __item77.LoadDataTemplate;
@@ -1407,8 +1407,8 @@ __item76;
 (object)DataTemplate12);
             global::Microsoft.Maui.Controls.DataTemplate __item78 =
 DataTemplate13;
-            __Type413AA28C9D227895.bv __item79 =
-(new __Type413AA28C9D227895.bv());
+            QuestionnaireTemplates.RadioGroupTemplate __item79 =
+(new QuestionnaireTemplates.RadioGroupTemplate());
             __item79._scope0 = scope0;
             __item79._scope1 = scope0;
             __item79._scope2 = scope0;
@@ -1490,7 +1490,7 @@ DataTemplate13;
             __item79._scope78 = scope0;
             __item79._scope79 = scope0;
             __item79._scope80 = scope0;
-            __Type413AA28C9D227895.bv __item80 =
+            QuestionnaireTemplates.RadioGroupTemplate __item80 =
 __item79;
             object[] __item81 =
 new object[0 +
@@ -1498,9 +1498,9 @@ new object[0 +
             __item81[0] = DataTemplate13;
             __item81[1] = @__that__3;
             __item80.parentValues = __item81;
-            __Type413AA28C9D227895.bv __item82 =
+            QuestionnaireTemplates.RadioGroupTemplate __item82 =
 __item80;
-            __Type413AA28C9D227895.bv __item83 =
+            QuestionnaireTemplates.RadioGroupTemplate __item83 =
 __item82;
             __item83.root = @__that__3;
             __item78.LoadTemplate = __item83.LoadDataTemplate;
@@ -1508,8 +1508,8 @@ __item82;
 (object)DataTemplate13);
             global::Microsoft.Maui.Controls.DataTemplate __item84 =
 DataTemplate14;
-            __Type413AA28C9D227895.bx __item85 =
-(new __Type413AA28C9D227895.bx());
+            QuestionnaireTemplates.MultilineTextTemplate __item85 =
+(new QuestionnaireTemplates.MultilineTextTemplate());
             __item85._scope0 = scope0;
             __item85._scope1 = scope0;
             __item85._scope2 = scope0;
@@ -1591,7 +1591,7 @@ DataTemplate14;
             __item85._scope78 = scope0;
             __item85._scope79 = scope0;
             __item85._scope80 = scope0;
-            __Type413AA28C9D227895.bx __item86 =
+            QuestionnaireTemplates.MultilineTextTemplate __item86 =
 __item85;
             object[] __item87 =
 new object[0 +
@@ -1599,9 +1599,9 @@ new object[0 +
             __item87[0] = DataTemplate14;
             __item87[1] = @__that__3;
             __item86.parentValues = __item87;
-            __Type413AA28C9D227895.bx __item88 =
+            QuestionnaireTemplates.MultilineTextTemplate __item88 =
 __item86;
-            __Type413AA28C9D227895.bx __item89 =
+            QuestionnaireTemplates.MultilineTextTemplate __item89 =
 __item88;
             __item89.root = @__that__3;
             __item84.LoadTemplate = __item89.LoadDataTemplate;
@@ -1609,8 +1609,8 @@ __item88;
 (object)DataTemplate14);
             global::Microsoft.Maui.Controls.DataTemplate __item90 =
 DataTemplate15;
-            __Type413AA28C9D227895.bz __item91 =
-(new __Type413AA28C9D227895.bz());
+            QuestionnaireTemplates.SingleLineTextTemplate __item91 =
+(new QuestionnaireTemplates.SingleLineTextTemplate());
             __item91._scope0 = scope0;
             __item91._scope1 = scope0;
             __item91._scope2 = scope0;
@@ -1692,7 +1692,7 @@ DataTemplate15;
             __item91._scope78 = scope0;
             __item91._scope79 = scope0;
             __item91._scope80 = scope0;
-            __Type413AA28C9D227895.bz __item92 =
+            QuestionnaireTemplates.SingleLineTextTemplate __item92 =
 __item91;
             object[] __item93 =
 new object[0 +
@@ -1700,9 +1700,9 @@ new object[0 +
             __item93[0] = DataTemplate15;
             __item93[1] = @__that__3;
             __item92.parentValues = __item93;
-            __Type413AA28C9D227895.bz __item94 =
+            QuestionnaireTemplates.SingleLineTextTemplate __item94 =
 __item92;
-            __Type413AA28C9D227895.bz __item95 =
+            QuestionnaireTemplates.SingleLineTextTemplate __item95 =
 __item94;
             __item95.root = @__that__3;
             __item90.LoadTemplate = __item95.LoadDataTemplate;
@@ -1710,8 +1710,8 @@ __item94;
 (object)DataTemplate15);
             global::Microsoft.Maui.Controls.DataTemplate __item96 =
 DataTemplate16;
-            __Type413AA28C9D227895.ca __item97 =
-(new __Type413AA28C9D227895.ca());
+            QuestionnaireTemplates.TextOutputTemplate __item97 =
+(new QuestionnaireTemplates.TextOutputTemplate());
             __item97._scope0 = scope0;
             __item97._scope1 = scope0;
             __item97._scope2 = scope0;
@@ -1793,7 +1793,7 @@ DataTemplate16;
             __item97._scope78 = scope0;
             __item97._scope79 = scope0;
             __item97._scope80 = scope0;
-            __Type413AA28C9D227895.ca __item98 =
+            QuestionnaireTemplates.TextOutputTemplate __item98 =
 __item97;
             object[] __item99 =
 new object[0 +
@@ -1801,9 +1801,9 @@ new object[0 +
             __item99[0] = DataTemplate16;
             __item99[1] = @__that__3;
             __item98.parentValues = __item99;
-            __Type413AA28C9D227895.ca __item100 =
+            QuestionnaireTemplates.TextOutputTemplate __item100 =
 __item98;
-            __Type413AA28C9D227895.ca __item101 =
+            QuestionnaireTemplates.TextOutputTemplate __item101 =
 __item100;
             __item101.root = @__that__3;
             __item96.LoadTemplate = __item101.LoadDataTemplate;
@@ -1822,7 +1822,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item106 =
 new object[0 +
 2];
-            __item106[0] = @__that__2;
+            __item106[0] = templateSelector;
             __item106[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item107 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item106,
@@ -1846,7 +1846,7 @@ __item108);
 58)));
             global::System.Object __item109 =
 __item102.ProvideValue((global::System.IServiceProvider)__item103);
-            @__that__2.QuestionnairePageHeaderTemplate =
+            templateSelector.QuestionnairePageHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item109;
             StaticResourceExtension2.Key = (global::System.String)"BlockHeaderTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item110 =
@@ -1861,7 +1861,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item114 =
 new object[0 +
 2];
-            __item114[0] = @__that__2;
+            __item114[0] = templateSelector;
             __item114[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item115 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item114,
@@ -1885,7 +1885,7 @@ __item116);
 58)));
             global::System.Object __item117 =
 __item110.ProvideValue((global::System.IServiceProvider)__item111);
-            @__that__2.BlockHeaderTemplate =
+            templateSelector.BlockHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item117;
             StaticResourceExtension3.Key = (global::System.String)"ListItemQuestionnaireSequentialHeader";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item118 =
@@ -1900,7 +1900,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item122 =
 new object[0 +
 2];
-            __item122[0] = @__that__2;
+            __item122[0] = templateSelector;
             __item122[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item123 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item122,
@@ -1924,7 +1924,7 @@ __item124);
 58)));
             global::System.Object __item125 =
 __item118.ProvideValue((global::System.IServiceProvider)__item119);
-            @__that__2.SequentialHeaderTemplate =
+            templateSelector.SequentialHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item125;
             StaticResourceExtension4.Key = (global::System.String)"ListItemQuestionnaireSubsequentialHeader";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item126 =
@@ -1939,7 +1939,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item130 =
 new object[0 +
 2];
-            __item130[0] = @__that__2;
+            __item130[0] = templateSelector;
             __item130[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item131 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item130,
@@ -1963,7 +1963,7 @@ __item132);
 58)));
             global::System.Object __item133 =
 __item126.ProvideValue((global::System.IServiceProvider)__item127);
-            @__that__2.SubSequentialHeaderTemplate =
+            templateSelector.SubSequentialHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item133;
             StaticResourceExtension5.Key = (global::System.String)"ListItemQuestionnaireTextOutput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item134 =
@@ -1978,7 +1978,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item138 =
 new object[0 +
 2];
-            __item138[0] = @__that__2;
+            __item138[0] = templateSelector;
             __item138[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item139 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item138,
@@ -2002,7 +2002,7 @@ __item140);
 58)));
             global::System.Object __item141 =
 __item134.ProvideValue((global::System.IServiceProvider)__item135);
-            @__that__2.TextOutputTemplate =
+            templateSelector.TextOutputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item141;
             StaticResourceExtension6.Key = (global::System.String)"ListItemQuestionnaireDateInput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item142 =
@@ -2017,7 +2017,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item146 =
 new object[0 +
 2];
-            __item146[0] = @__that__2;
+            __item146[0] = templateSelector;
             __item146[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item147 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item146,
@@ -2041,7 +2041,7 @@ __item148);
 58)));
             global::System.Object __item149 =
 __item142.ProvideValue((global::System.IServiceProvider)__item143);
-            @__that__2.DateInputTemplate =
+            templateSelector.DateInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item149;
             StaticResourceExtension7.Key = (global::System.String)"ListItemQuestionnaireIntInput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item150 =
@@ -2056,7 +2056,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item154 =
 new object[0 +
 2];
-            __item154[0] = @__that__2;
+            __item154[0] = templateSelector;
             __item154[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item155 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item154,
@@ -2080,7 +2080,7 @@ __item156);
 58)));
             global::System.Object __item157 =
 __item150.ProvideValue((global::System.IServiceProvider)__item151);
-            @__that__2.IntInputTemplate =
+            templateSelector.IntInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item157;
             StaticResourceExtension8.Key = (global::System.String)"ListItemQuestionnaireFloatInput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item158 =
@@ -2095,7 +2095,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item162 =
 new object[0 +
 2];
-            __item162[0] = @__that__2;
+            __item162[0] = templateSelector;
             __item162[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item163 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item162,
@@ -2119,7 +2119,7 @@ __item164);
 58)));
             global::System.Object __item165 =
 __item158.ProvideValue((global::System.IServiceProvider)__item159);
-            @__that__2.FloatInputTemplate =
+            templateSelector.FloatInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item165;
             StaticResourceExtension9.Key = (global::System.String)"RadioGroupTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item166 =
@@ -2134,7 +2134,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item170 =
 new object[0 +
 2];
-            __item170[0] = @__that__2;
+            __item170[0] = templateSelector;
             __item170[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item171 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item170,
@@ -2158,7 +2158,7 @@ __item172);
 58)));
             global::System.Object __item173 =
 __item166.ProvideValue((global::System.IServiceProvider)__item167);
-            @__that__2.RadioButtonTemplate =
+            templateSelector.RadioButtonTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item173;
             StaticResourceExtension10.Key = (global::System.String)"ListItemQuestionnaireCheckbox";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item174 =
@@ -2173,7 +2173,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item178 =
 new object[0 +
 2];
-            __item178[0] = @__that__2;
+            __item178[0] = templateSelector;
             __item178[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item179 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item178,
@@ -2197,7 +2197,7 @@ __item180);
 58)));
             global::System.Object __item181 =
 __item174.ProvideValue((global::System.IServiceProvider)__item175);
-            @__that__2.SingleCheckboxTemplate =
+            templateSelector.SingleCheckboxTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item181;
             StaticResourceExtension11.Key = (global::System.String)"ListItemQuestionnaireRadioText";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item182 =
@@ -2212,7 +2212,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item186 =
 new object[0 +
 2];
-            __item186[0] = @__that__2;
+            __item186[0] = templateSelector;
             __item186[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item187 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item186,
@@ -2236,7 +2236,7 @@ __item188);
 58)));
             global::System.Object __item189 =
 __item182.ProvideValue((global::System.IServiceProvider)__item183);
-            @__that__2.RadioAndTextInputTemplate =
+            templateSelector.RadioAndTextInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item189;
             StaticResourceExtension12.Key = (global::System.String)"TextInputSingleLineTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item190 =
@@ -2251,7 +2251,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item194 =
 new object[0 +
 2];
-            __item194[0] = @__that__2;
+            __item194[0] = templateSelector;
             __item194[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item195 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item194,
@@ -2275,7 +2275,7 @@ __item196);
 58)));
             global::System.Object __item197 =
 __item190.ProvideValue((global::System.IServiceProvider)__item191);
-            @__that__2.TextInputSinglelineTemplate =
+            templateSelector.TextInputSinglelineTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item197;
             StaticResourceExtension13.Key = (global::System.String)"TextInputMultilineTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item198 =
@@ -2290,7 +2290,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item202 =
 new object[0 +
 2];
-            __item202[0] = @__that__2;
+            __item202[0] = templateSelector;
             __item202[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item203 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item202,
@@ -2314,7 +2314,7 @@ __item204);
 58)));
             global::System.Object __item205 =
 __item198.ProvideValue((global::System.IServiceProvider)__item199);
-            @__that__2.TextInputMultilineTemplate =
+            templateSelector.TextInputMultilineTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item205;
             StaticResourceExtension14.Key = (global::System.String)"MissingQuestionTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item206 =
@@ -2329,7 +2329,7 @@ typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item210 =
 new object[0 +
 2];
-            __item210[0] = @__that__2;
+            __item210[0] = templateSelector;
             __item210[1] = @__that__3;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item211 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item210,
@@ -2353,10 +2353,10 @@ __item212);
 58)));
             global::System.Object __item213 =
 __item206.ProvideValue((global::System.IServiceProvider)__item207);
-            @__that__2.MissingQuestionTemplate =
+            templateSelector.MissingQuestionTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item213;
             @__that__3.Add((global::System.String)"QuestionnaireTemplateSelector",
-(object)@__that__2);
+(object)templateSelector);
         }
     }
 }

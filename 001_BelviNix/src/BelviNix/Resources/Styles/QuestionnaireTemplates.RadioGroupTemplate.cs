@@ -1,11 +1,11 @@
-namespace __XamlGeneratedCode__ {
+namespace BelviNix.Resources.Styles {
     using Microsoft.Maui.Controls;
     using BelviNix.Converters;
     
     
-    public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary {
+    public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.ResourceDictionary {
         
-        private sealed partial class bv {
+        private sealed partial class RadioGroupTemplate {
             
             /// <summary>
             /// Builds one single-choice question: title, options, error text, then a
@@ -30,7 +30,7 @@ namespace __XamlGeneratedCode__ {
                 // IsEditable disables the whole option list, and the delete button below, at once.
                 options.SetBinding(VisualElement.IsEnabledProperty, new Binding("IsEditable"));
                 options.Orientation = StackOrientation.Vertical;
-                var optionTemplate = new bw();
+                var optionTemplate = new RadioGroupOptionTemplate();
                 // Each option template looks up styles through the same root dictionary.
                 optionTemplate.root = root;
                 options.SetValue(BindableLayout.ItemTemplateProperty, new DataTemplate(optionTemplate.LoadDataTemplate));

@@ -1,4 +1,4 @@
-namespace __XamlGeneratedCode__
+namespace BelviNix.Resources.Styles
 {
     using System;
     using Microsoft.Maui.Controls;
@@ -10,9 +10,9 @@ namespace __XamlGeneratedCode__
     using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
     using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
 
-    public partial class __Type413AA28C9D227895 : ResourceDictionary
+    public partial class QuestionnaireTemplates : ResourceDictionary
     {
-        private sealed partial class bk
+        private sealed partial class CheckboxTemplate
         {
             // CheckboxItemTemplate: title, checkbox with hint, validation error.
             internal object LoadDataTemplate()

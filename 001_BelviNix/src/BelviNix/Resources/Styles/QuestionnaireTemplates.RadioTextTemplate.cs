@@ -3,11 +3,11 @@ using Microsoft.Maui.Controls;
 using BelviNix.Converters;
 using UraniumUI.Material.Controls;
 
-namespace __XamlGeneratedCode__
+namespace BelviNix.Resources.Styles
 {
-    public partial class __Type413AA28C9D227895 : ResourceDictionary
+    public partial class QuestionnaireTemplates : ResourceDictionary
     {
-        private sealed partial class br
+        private sealed partial class RadioTextTemplate
         {
             internal object LoadDataTemplate()
             {
@@ -33,7 +33,7 @@ namespace __XamlGeneratedCode__
                 radioList.SetBinding(VisualElement.IsEnabledProperty, new Binding("IsEditable"));
                 radioList.Orientation = StackOrientation.Vertical;
                 // The factory delegate runs once per item, so every answer gets its own view.
-                BindableLayout.SetItemTemplate(radioList, new DataTemplate(new bs().LoadDataTemplate));
+                BindableLayout.SetItemTemplate(radioList, new DataTemplate(new RadioTextOptionTemplate().LoadDataTemplate));
                 template.Children.Add(radioList);
 
                 var textField = new TextField();

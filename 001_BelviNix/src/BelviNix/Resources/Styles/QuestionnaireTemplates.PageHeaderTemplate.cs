@@ -1,11 +1,11 @@
 using Microsoft.Maui.Controls;
 using BelviNix.Core.Models.ViewItems.Questionnaire;
 
-namespace __XamlGeneratedCode__
+namespace BelviNix.Resources.Styles
 {
-    public partial class __Type413AA28C9D227895 : ResourceDictionary
+    public partial class QuestionnaireTemplates : ResourceDictionary
     {
-        internal static DataTemplate CreatePageHeaderTemplate(__Type413AA28C9D227895 root)
+        internal static DataTemplate CreatePageHeaderTemplate(QuestionnaireTemplates root)
         {
             return new DataTemplate(() =>
             {

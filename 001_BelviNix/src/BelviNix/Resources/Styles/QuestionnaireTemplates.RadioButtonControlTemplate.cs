@@ -1,5 +1,5 @@
-namespace __XamlGeneratedCode__ {
-    public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary {
+namespace BelviNix.Resources.Styles {
+    public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.ResourceDictionary {
         /// <summary>
         /// This builds the template's visual tree: a bordered grid with the circle in one column
         /// and the option's content in the other.

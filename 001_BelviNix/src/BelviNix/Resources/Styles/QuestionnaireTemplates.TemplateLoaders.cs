@@ -1,9 +1,9 @@
-namespace __XamlGeneratedCode__
+namespace BelviNix.Resources.Styles
 {
     using Microsoft.Maui.Controls;
     using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
 
-    public partial class __Type413AA28C9D227895 : global::Microsoft.Maui.Controls.ResourceDictionary
+    public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>
         /// What InitializeComponent hands every template: the dictionary, the template's parents
@@ -11,7 +11,7 @@ namespace __XamlGeneratedCode__
         /// </summary>
         private abstract class TemplateLoader
         {
-            internal __Type413AA28C9D227895 root;
+            internal QuestionnaireTemplates root;
             internal object[] parentValues;
             internal global::Microsoft.Maui.Controls.Internals.NameScope
                 _scope0, _scope1, _scope2, _scope3, _scope4, _scope5, _scope6, _scope7, _scope8,
@@ -39,52 +39,50 @@ namespace __XamlGeneratedCode__
             }
         }
 
-        private sealed partial class bk : TemplateLoader { }
-        private sealed partial class bm : TemplateLoader { }
-        private sealed partial class bp : TemplateLoader { }
-        private sealed partial class bq : TemplateLoader { }
-        private sealed partial class br : TemplateLoader { }
-        private sealed partial class bv : TemplateLoader { }
-        private sealed partial class bx : TemplateLoader { }
-        private sealed partial class bz : TemplateLoader { }
+        private sealed partial class CheckboxTemplate : TemplateLoader { }
+        private sealed partial class FloatInputTemplate : TemplateLoader { }
+        private sealed partial class IntInputTemplate : TemplateLoader { }
+        private sealed partial class PagerTemplate : TemplateLoader { }
+        private sealed partial class RadioTextTemplate : TemplateLoader { }
+        private sealed partial class RadioGroupTemplate : TemplateLoader { }
+        private sealed partial class MultilineTextTemplate : TemplateLoader { }
+        private sealed partial class SingleLineTextTemplate : TemplateLoader { }
 
-        private sealed class bh : TemplateLoader
+        private sealed class RadioButtonControlTemplate : TemplateLoader
         {
-            // RadioButtonControlTemplate
             internal object LoadDataTemplate() => root.LoadRadioButtonTemplate();
         }
 
-        private sealed class bi : TemplateLoader
+        private sealed class CollectionEmptyViewTemplate : TemplateLoader
         {
-            // CollectionEmptyViewTemplate
             internal object LoadDataTemplate() => root.StyleTemplates.LoadEmptyListTemplate();
         }
 
-        private sealed class bj : TemplateLoader
+        private sealed class MissingQuestionTemplate : TemplateLoader
         {
-            // MissingQuestionTemplate: the fallback template of DataTemplates.xaml.
+            // The fallback template of FallbackTemplate.xaml.
             internal object LoadDataTemplate() => ((DataTemplate)GetResource("FallbackTemplate")).CreateContent();
         }
 
-        private sealed class bl : TemplateLoader
+        private sealed class DateInputTemplate : TemplateLoader
         {
             // ListItemQuestionnaireDateInput
             internal object LoadDataTemplate() => root.StyleTemplates.GetQuestionnaireDateInputViewTemplate().CreateContent();
         }
 
-        private sealed class bn : TemplateLoader
+        private sealed class PageHeaderTemplate : TemplateLoader
         {
             // QuestionnairePageHeaderTemplate
             internal object LoadDataTemplate() => CreatePageHeaderTemplate(root).CreateContent();
         }
 
-        private sealed class bo : TemplateLoader
+        private sealed class BlockHeaderTemplate : TemplateLoader
         {
-            // BlockHeaderTemplate: the header template of Resources/Styles/DataTemplates.xaml.
+            // The header template of Resources/Styles/DataTemplates.xaml.
             internal object LoadDataTemplate() => ((DataTemplate)root.StyleTemplates["HeaderTemplate"]).CreateContent();
         }
 
-        private sealed class bs : TemplateLoader
+        private sealed class RadioTextOptionTemplate : TemplateLoader
         {
             /// <summary>
             /// One answer of a radio question with text; the group's two-way SelectedValue takes
@@ -103,7 +101,7 @@ namespace __XamlGeneratedCode__
             }
         }
 
-        private sealed class bt : TemplateLoader
+        private sealed class SequentialHeaderTemplate : TemplateLoader
         {
             // ListItemQuestionnaireSequentialHeader: the question's number.
             internal object LoadDataTemplate()
@@ -115,7 +113,7 @@ namespace __XamlGeneratedCode__
             }
         }
 
-        private sealed class bu : TemplateLoader
+        private sealed class SubSequentialHeaderTemplate : TemplateLoader
         {
             // ListItemQuestionnaireSubsequentialHeader: the number within a question.
             internal object LoadDataTemplate()
@@ -127,7 +125,7 @@ namespace __XamlGeneratedCode__
             }
         }
 
-        private sealed class bw : TemplateLoader
+        private sealed class RadioGroupOptionTemplate : TemplateLoader
         {
             /// <summary>
             /// One answer of a radio question. The group's SelectedValue only follows the
@@ -136,7 +134,7 @@ namespace __XamlGeneratedCode__
             internal object LoadDataTemplate()
             {
                 // Built like an answer of a radio question with text.
-                var radioButton = (RadioButton)new bs { root = root }.LoadDataTemplate();
+                var radioButton = (RadioButton)new RadioTextOptionTemplate { root = root }.LoadDataTemplate();
                 radioButton.CheckedChanged += (_, e) =>
                 {
                     if (e.Value && radioButton.Parent?.BindingContext is QuestionnaireRadioButton question)
@@ -146,7 +144,7 @@ namespace __XamlGeneratedCode__
             }
         }
 
-        private sealed class ca : TemplateLoader
+        private sealed class TextOutputTemplate : TemplateLoader
         {
             // ListItemQuestionnaireTextOutput: read-only text.
             internal object LoadDataTemplate()
