@@ -86,14 +86,10 @@ namespace BelviNix.Resources.Styles
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
             global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector templateSelector =
 (new global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector());
-            QuestionnaireTemplates @__that__3 =
-(QuestionnaireTemplates)this;
             global::Microsoft.Maui.Controls.Internals.NameScope scope0 =
 (new global::Microsoft.Maui.Controls.Internals.NameScope());
-            @__that__3.Add((global::System.String)"TextLenghtConverter",
-(object)textLenghtConverter);
-            global::Microsoft.Maui.Controls.ControlTemplate __item0 =
-ControlTemplate1;
+            Add("TextLenghtConverter",
+textLenghtConverter);
             QuestionnaireTemplates.RadioButtonControlTemplate __item1 =
 (new QuestionnaireTemplates.RadioButtonControlTemplate());
             __item1._scope0 = scope0;
@@ -177,24 +173,15 @@ ControlTemplate1;
             __item1._scope78 = scope0;
             __item1._scope79 = scope0;
             __item1._scope80 = scope0;
-            QuestionnaireTemplates.RadioButtonControlTemplate __item2 =
-__item1;
             object[] __item3 =
-new object[0 +
-2];
+new object[2];
             __item3[0] = ControlTemplate1;
-            __item3[1] = @__that__3;
-            __item2.parentValues = __item3;
-            QuestionnaireTemplates.RadioButtonControlTemplate __item4 =
-__item2;
-            QuestionnaireTemplates.RadioButtonControlTemplate __item5 =
-__item4;
-            __item5.root = @__that__3;
-            __item0.LoadTemplate = __item5.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"RadioButtonControlTemplate",
-(object)ControlTemplate1);
-            global::Microsoft.Maui.Controls.DataTemplate __item6 =
-DataTemplate1;
+            __item3[1] = this;
+            __item1.parentValues = __item3;
+            __item1.root = this;
+            ControlTemplate1.LoadTemplate = __item1.LoadDataTemplate;
+            Add("RadioButtonControlTemplate",
+ControlTemplate1);
             QuestionnaireTemplates.CollectionEmptyViewTemplate __item7 =
 (new QuestionnaireTemplates.CollectionEmptyViewTemplate());
             __item7._scope0 = scope0;
@@ -278,24 +265,15 @@ DataTemplate1;
             __item7._scope78 = scope0;
             __item7._scope79 = scope0;
             __item7._scope80 = scope0;
-            QuestionnaireTemplates.CollectionEmptyViewTemplate __item8 =
-__item7;
             object[] __item9 =
-new object[0 +
-2];
+new object[2];
             __item9[0] = DataTemplate1;
-            __item9[1] = @__that__3;
-            __item8.parentValues = __item9;
-            QuestionnaireTemplates.CollectionEmptyViewTemplate __item10 =
-__item8;
-            QuestionnaireTemplates.CollectionEmptyViewTemplate __item11 =
-__item10;
-            __item11.root = @__that__3;
-            __item6.LoadTemplate = __item11.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"CollectionEmptyViewTemplate",
-(object)DataTemplate1);
-            global::Microsoft.Maui.Controls.DataTemplate __item12 =
-DataTemplate2;
+            __item9[1] = this;
+            __item7.parentValues = __item9;
+            __item7.root = this;
+            DataTemplate1.LoadTemplate = __item7.LoadDataTemplate;
+            Add("CollectionEmptyViewTemplate",
+DataTemplate1);
             QuestionnaireTemplates.MissingQuestionTemplate __item13 =
 (new QuestionnaireTemplates.MissingQuestionTemplate());
             __item13._scope0 = scope0;
@@ -379,24 +357,15 @@ DataTemplate2;
             __item13._scope78 = scope0;
             __item13._scope79 = scope0;
             __item13._scope80 = scope0;
-            QuestionnaireTemplates.MissingQuestionTemplate __item14 =
-__item13;
             object[] __item15 =
-new object[0 +
-2];
+new object[2];
             __item15[0] = DataTemplate2;
-            __item15[1] = @__that__3;
-            __item14.parentValues = __item15;
-            QuestionnaireTemplates.MissingQuestionTemplate __item16 =
-__item14;
-            QuestionnaireTemplates.MissingQuestionTemplate __item17 =
-__item16;
-            __item17.root = @__that__3;
-            __item12.LoadTemplate = __item17.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"MissingQuestionTemplate",
-(object)DataTemplate2);
-            global::Microsoft.Maui.Controls.DataTemplate __item18 =
-DataTemplate3;
+            __item15[1] = this;
+            __item13.parentValues = __item15;
+            __item13.root = this;
+            DataTemplate2.LoadTemplate = __item13.LoadDataTemplate;
+            Add("MissingQuestionTemplate",
+DataTemplate2);
             QuestionnaireTemplates.CheckboxTemplate __item19 =
 (new QuestionnaireTemplates.CheckboxTemplate());
             __item19._scope0 = scope0;
@@ -480,24 +449,15 @@ DataTemplate3;
             __item19._scope78 = scope0;
             __item19._scope79 = scope0;
             __item19._scope80 = scope0;
-            QuestionnaireTemplates.CheckboxTemplate __item20 =
-__item19;
             object[] __item21 =
-new object[0 +
-2];
+new object[2];
             __item21[0] = DataTemplate3;
-            __item21[1] = @__that__3;
-            __item20.parentValues = __item21;
-            QuestionnaireTemplates.CheckboxTemplate __item22 =
-__item20;
-            QuestionnaireTemplates.CheckboxTemplate __item23 =
-__item22;
-            __item23.root = @__that__3;
-            __item18.LoadTemplate = __item23.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireCheckbox",
-(object)DataTemplate3);
-            global::Microsoft.Maui.Controls.DataTemplate __item24 =
-DataTemplate4;
+            __item21[1] = this;
+            __item19.parentValues = __item21;
+            __item19.root = this;
+            DataTemplate3.LoadTemplate = __item19.LoadDataTemplate;
+            Add("ListItemQuestionnaireCheckbox",
+DataTemplate3);
             QuestionnaireTemplates.DateInputTemplate __item25 =
 (new QuestionnaireTemplates.DateInputTemplate());
             __item25._scope0 = scope0;
@@ -581,24 +541,15 @@ DataTemplate4;
             __item25._scope78 = scope0;
             __item25._scope79 = scope0;
             __item25._scope80 = scope0;
-            QuestionnaireTemplates.DateInputTemplate __item26 =
-__item25;
             object[] __item27 =
-new object[0 +
-2];
+new object[2];
             __item27[0] = DataTemplate4;
-            __item27[1] = @__that__3;
-            __item26.parentValues = __item27;
-            QuestionnaireTemplates.DateInputTemplate __item28 =
-__item26;
-            QuestionnaireTemplates.DateInputTemplate __item29 =
-__item28;
-            __item29.root = @__that__3;
-            __item24.LoadTemplate = __item29.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireDateInput",
-(object)DataTemplate4);
-            global::Microsoft.Maui.Controls.DataTemplate __item30 =
-DataTemplate5;
+            __item27[1] = this;
+            __item25.parentValues = __item27;
+            __item25.root = this;
+            DataTemplate4.LoadTemplate = __item25.LoadDataTemplate;
+            Add("ListItemQuestionnaireDateInput",
+DataTemplate4);
             QuestionnaireTemplates.FloatInputTemplate __item31 =
 (new QuestionnaireTemplates.FloatInputTemplate());
             __item31._scope0 = scope0;
@@ -682,24 +633,15 @@ DataTemplate5;
             __item31._scope78 = scope0;
             __item31._scope79 = scope0;
             __item31._scope80 = scope0;
-            QuestionnaireTemplates.FloatInputTemplate __item32 =
-__item31;
             object[] __item33 =
-new object[0 +
-2];
+new object[2];
             __item33[0] = DataTemplate5;
-            __item33[1] = @__that__3;
-            __item32.parentValues = __item33;
-            QuestionnaireTemplates.FloatInputTemplate __item34 =
-__item32;
-            QuestionnaireTemplates.FloatInputTemplate __item35 =
-__item34;
-            __item35.root = @__that__3;
-            __item30.LoadTemplate = __item35.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireFloatInput",
-(object)DataTemplate5);
-            global::Microsoft.Maui.Controls.DataTemplate __item36 =
-DataTemplate6;
+            __item33[1] = this;
+            __item31.parentValues = __item33;
+            __item31.root = this;
+            DataTemplate5.LoadTemplate = __item31.LoadDataTemplate;
+            Add("ListItemQuestionnaireFloatInput",
+DataTemplate5);
             QuestionnaireTemplates.PageHeaderTemplate __item37 =
 (new QuestionnaireTemplates.PageHeaderTemplate());
             __item37._scope0 = scope0;
@@ -783,24 +725,15 @@ DataTemplate6;
             __item37._scope78 = scope0;
             __item37._scope79 = scope0;
             __item37._scope80 = scope0;
-            QuestionnaireTemplates.PageHeaderTemplate __item38 =
-__item37;
             object[] __item39 =
-new object[0 +
-2];
+new object[2];
             __item39[0] = DataTemplate6;
-            __item39[1] = @__that__3;
-            __item38.parentValues = __item39;
-            QuestionnaireTemplates.PageHeaderTemplate __item40 =
-__item38;
-            QuestionnaireTemplates.PageHeaderTemplate __item41 =
-__item40;
-            __item41.root = @__that__3;
-            __item36.LoadTemplate = __item41.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"QuestionnairePageHeaderTemplate",
-(object)DataTemplate6);
-            global::Microsoft.Maui.Controls.DataTemplate __item42 =
-DataTemplate7;
+            __item39[1] = this;
+            __item37.parentValues = __item39;
+            __item37.root = this;
+            DataTemplate6.LoadTemplate = __item37.LoadDataTemplate;
+            Add("QuestionnairePageHeaderTemplate",
+DataTemplate6);
             QuestionnaireTemplates.BlockHeaderTemplate __item43 =
 (new QuestionnaireTemplates.BlockHeaderTemplate());
             __item43._scope0 = scope0;
@@ -884,24 +817,15 @@ DataTemplate7;
             __item43._scope78 = scope0;
             __item43._scope79 = scope0;
             __item43._scope80 = scope0;
-            QuestionnaireTemplates.BlockHeaderTemplate __item44 =
-__item43;
             object[] __item45 =
-new object[0 +
-2];
+new object[2];
             __item45[0] = DataTemplate7;
-            __item45[1] = @__that__3;
-            __item44.parentValues = __item45;
-            QuestionnaireTemplates.BlockHeaderTemplate __item46 =
-__item44;
-            QuestionnaireTemplates.BlockHeaderTemplate __item47 =
-__item46;
-            __item47.root = @__that__3;
-            __item42.LoadTemplate = __item47.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"BlockHeaderTemplate",
-(object)DataTemplate7);
-            global::Microsoft.Maui.Controls.DataTemplate __item48 =
-DataTemplate8;
+            __item45[1] = this;
+            __item43.parentValues = __item45;
+            __item43.root = this;
+            DataTemplate7.LoadTemplate = __item43.LoadDataTemplate;
+            Add("BlockHeaderTemplate",
+DataTemplate7);
             QuestionnaireTemplates.IntInputTemplate __item49 =
 (new QuestionnaireTemplates.IntInputTemplate());
             __item49._scope0 = scope0;
@@ -985,24 +909,15 @@ DataTemplate8;
             __item49._scope78 = scope0;
             __item49._scope79 = scope0;
             __item49._scope80 = scope0;
-            QuestionnaireTemplates.IntInputTemplate __item50 =
-__item49;
             object[] __item51 =
-new object[0 +
-2];
+new object[2];
             __item51[0] = DataTemplate8;
-            __item51[1] = @__that__3;
-            __item50.parentValues = __item51;
-            QuestionnaireTemplates.IntInputTemplate __item52 =
-__item50;
-            QuestionnaireTemplates.IntInputTemplate __item53 =
-__item52;
-            __item53.root = @__that__3;
-            __item48.LoadTemplate = __item53.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireIntInput",
-(object)DataTemplate8);
-            global::Microsoft.Maui.Controls.ControlTemplate __item54 =
-ControlTemplate2;
+            __item51[1] = this;
+            __item49.parentValues = __item51;
+            __item49.root = this;
+            DataTemplate8.LoadTemplate = __item49.LoadDataTemplate;
+            Add("ListItemQuestionnaireIntInput",
+DataTemplate8);
             QuestionnaireTemplates.PagerTemplate __item55 =
 (new QuestionnaireTemplates.PagerTemplate());
             __item55._scope0 = scope0;
@@ -1086,24 +1001,15 @@ ControlTemplate2;
             __item55._scope78 = scope0;
             __item55._scope79 = scope0;
             __item55._scope80 = scope0;
-            QuestionnaireTemplates.PagerTemplate __item56 =
-__item55;
             object[] __item57 =
-new object[0 +
-2];
+new object[2];
             __item57[0] = ControlTemplate2;
-            __item57[1] = @__that__3;
-            __item56.parentValues = __item57;
-            QuestionnaireTemplates.PagerTemplate __item58 =
-__item56;
-            QuestionnaireTemplates.PagerTemplate __item59 =
-__item58;
-            __item59.root = @__that__3;
-            __item54.LoadTemplate = __item59.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnairePager",
-(object)ControlTemplate2);
-            global::Microsoft.Maui.Controls.DataTemplate __item60 =
-DataTemplate10;
+            __item57[1] = this;
+            __item55.parentValues = __item57;
+            __item55.root = this;
+            ControlTemplate2.LoadTemplate = __item55.LoadDataTemplate;
+            Add("ListItemQuestionnairePager",
+ControlTemplate2);
             QuestionnaireTemplates.RadioTextTemplate __item61 =
 (new QuestionnaireTemplates.RadioTextTemplate());
             __item61._scope0 = scope0;
@@ -1187,24 +1093,15 @@ DataTemplate10;
             __item61._scope78 = scope0;
             __item61._scope79 = scope0;
             __item61._scope80 = scope0;
-            QuestionnaireTemplates.RadioTextTemplate __item62 =
-__item61;
             object[] __item63 =
-new object[0 +
-2];
+new object[2];
             __item63[0] = DataTemplate10;
-            __item63[1] = @__that__3;
-            __item62.parentValues = __item63;
-            QuestionnaireTemplates.RadioTextTemplate __item64 =
-__item62;
-            QuestionnaireTemplates.RadioTextTemplate __item65 =
-__item64;
-            __item65.root = @__that__3;
-            __item60.LoadTemplate = __item65.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireRadioText",
-(object)DataTemplate10);
-            global::Microsoft.Maui.Controls.DataTemplate __item66 =
-DataTemplate11;
+            __item63[1] = this;
+            __item61.parentValues = __item63;
+            __item61.root = this;
+            DataTemplate10.LoadTemplate = __item61.LoadDataTemplate;
+            Add("ListItemQuestionnaireRadioText",
+DataTemplate10);
             QuestionnaireTemplates.SequentialHeaderTemplate __item67 =
 (new QuestionnaireTemplates.SequentialHeaderTemplate());
             __item67._scope0 = scope0;
@@ -1288,24 +1185,15 @@ DataTemplate11;
             __item67._scope78 = scope0;
             __item67._scope79 = scope0;
             __item67._scope80 = scope0;
-            QuestionnaireTemplates.SequentialHeaderTemplate __item68 =
-__item67;
             object[] __item69 =
-new object[0 +
-2];
+new object[2];
             __item69[0] = DataTemplate11;
-            __item69[1] = @__that__3;
-            __item68.parentValues = __item69;
-            QuestionnaireTemplates.SequentialHeaderTemplate __item70 =
-__item68;
-            QuestionnaireTemplates.SequentialHeaderTemplate __item71 =
-__item70;
-            __item71.root = @__that__3;
-            __item66.LoadTemplate = __item71.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireSequentialHeader",
-(object)DataTemplate11);
-            global::Microsoft.Maui.Controls.DataTemplate __item72 =
-DataTemplate12;
+            __item69[1] = this;
+            __item67.parentValues = __item69;
+            __item67.root = this;
+            DataTemplate11.LoadTemplate = __item67.LoadDataTemplate;
+            Add("ListItemQuestionnaireSequentialHeader",
+DataTemplate11);
             QuestionnaireTemplates.SubSequentialHeaderTemplate __item73 =
 (new QuestionnaireTemplates.SubSequentialHeaderTemplate());
             __item73._scope0 = scope0;
@@ -1389,24 +1277,15 @@ DataTemplate12;
             __item73._scope78 = scope0;
             __item73._scope79 = scope0;
             __item73._scope80 = scope0;
-            QuestionnaireTemplates.SubSequentialHeaderTemplate __item74 =
-__item73;
             object[] __item75 =
-new object[0 +
-2];
+new object[2];
             __item75[0] = DataTemplate12;
-            __item75[1] = @__that__3;
-            __item74.parentValues = __item75;
-            QuestionnaireTemplates.SubSequentialHeaderTemplate __item76 =
-__item74;
-            QuestionnaireTemplates.SubSequentialHeaderTemplate __item77 =
-__item76;
-            __item77.root = @__that__3;
-            __item72.LoadTemplate = __item77.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireSubsequentialHeader",
-(object)DataTemplate12);
-            global::Microsoft.Maui.Controls.DataTemplate __item78 =
-DataTemplate13;
+            __item75[1] = this;
+            __item73.parentValues = __item75;
+            __item73.root = this;
+            DataTemplate12.LoadTemplate = __item73.LoadDataTemplate;
+            Add("ListItemQuestionnaireSubsequentialHeader",
+DataTemplate12);
             QuestionnaireTemplates.RadioGroupTemplate __item79 =
 (new QuestionnaireTemplates.RadioGroupTemplate());
             __item79._scope0 = scope0;
@@ -1490,24 +1369,15 @@ DataTemplate13;
             __item79._scope78 = scope0;
             __item79._scope79 = scope0;
             __item79._scope80 = scope0;
-            QuestionnaireTemplates.RadioGroupTemplate __item80 =
-__item79;
             object[] __item81 =
-new object[0 +
-2];
+new object[2];
             __item81[0] = DataTemplate13;
-            __item81[1] = @__that__3;
-            __item80.parentValues = __item81;
-            QuestionnaireTemplates.RadioGroupTemplate __item82 =
-__item80;
-            QuestionnaireTemplates.RadioGroupTemplate __item83 =
-__item82;
-            __item83.root = @__that__3;
-            __item78.LoadTemplate = __item83.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"RadioGroupTemplate",
-(object)DataTemplate13);
-            global::Microsoft.Maui.Controls.DataTemplate __item84 =
-DataTemplate14;
+            __item81[1] = this;
+            __item79.parentValues = __item81;
+            __item79.root = this;
+            DataTemplate13.LoadTemplate = __item79.LoadDataTemplate;
+            Add("RadioGroupTemplate",
+DataTemplate13);
             QuestionnaireTemplates.MultilineTextTemplate __item85 =
 (new QuestionnaireTemplates.MultilineTextTemplate());
             __item85._scope0 = scope0;
@@ -1591,24 +1461,15 @@ DataTemplate14;
             __item85._scope78 = scope0;
             __item85._scope79 = scope0;
             __item85._scope80 = scope0;
-            QuestionnaireTemplates.MultilineTextTemplate __item86 =
-__item85;
             object[] __item87 =
-new object[0 +
-2];
+new object[2];
             __item87[0] = DataTemplate14;
-            __item87[1] = @__that__3;
-            __item86.parentValues = __item87;
-            QuestionnaireTemplates.MultilineTextTemplate __item88 =
-__item86;
-            QuestionnaireTemplates.MultilineTextTemplate __item89 =
-__item88;
-            __item89.root = @__that__3;
-            __item84.LoadTemplate = __item89.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"TextInputMultilineTemplate",
-(object)DataTemplate14);
-            global::Microsoft.Maui.Controls.DataTemplate __item90 =
-DataTemplate15;
+            __item87[1] = this;
+            __item85.parentValues = __item87;
+            __item85.root = this;
+            DataTemplate14.LoadTemplate = __item85.LoadDataTemplate;
+            Add("TextInputMultilineTemplate",
+DataTemplate14);
             QuestionnaireTemplates.SingleLineTextTemplate __item91 =
 (new QuestionnaireTemplates.SingleLineTextTemplate());
             __item91._scope0 = scope0;
@@ -1692,24 +1553,15 @@ DataTemplate15;
             __item91._scope78 = scope0;
             __item91._scope79 = scope0;
             __item91._scope80 = scope0;
-            QuestionnaireTemplates.SingleLineTextTemplate __item92 =
-__item91;
             object[] __item93 =
-new object[0 +
-2];
+new object[2];
             __item93[0] = DataTemplate15;
-            __item93[1] = @__that__3;
-            __item92.parentValues = __item93;
-            QuestionnaireTemplates.SingleLineTextTemplate __item94 =
-__item92;
-            QuestionnaireTemplates.SingleLineTextTemplate __item95 =
-__item94;
-            __item95.root = @__that__3;
-            __item90.LoadTemplate = __item95.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"TextInputSingleLineTemplate",
-(object)DataTemplate15);
-            global::Microsoft.Maui.Controls.DataTemplate __item96 =
-DataTemplate16;
+            __item93[1] = this;
+            __item91.parentValues = __item93;
+            __item91.root = this;
+            DataTemplate15.LoadTemplate = __item91.LoadDataTemplate;
+            Add("TextInputSingleLineTemplate",
+DataTemplate15);
             QuestionnaireTemplates.TextOutputTemplate __item97 =
 (new QuestionnaireTemplates.TextOutputTemplate());
             __item97._scope0 = scope0;
@@ -1793,570 +1645,493 @@ DataTemplate16;
             __item97._scope78 = scope0;
             __item97._scope79 = scope0;
             __item97._scope80 = scope0;
-            QuestionnaireTemplates.TextOutputTemplate __item98 =
-__item97;
             object[] __item99 =
-new object[0 +
-2];
+new object[2];
             __item99[0] = DataTemplate16;
-            __item99[1] = @__that__3;
-            __item98.parentValues = __item99;
-            QuestionnaireTemplates.TextOutputTemplate __item100 =
-__item98;
-            QuestionnaireTemplates.TextOutputTemplate __item101 =
-__item100;
-            __item101.root = @__that__3;
-            __item96.LoadTemplate = __item101.LoadDataTemplate;
-            @__that__3.Add((global::System.String)"ListItemQuestionnaireTextOutput",
-(object)DataTemplate16);
-            StaticResourceExtension1.Key = (global::System.String)"QuestionnairePageHeaderTemplate";
+            __item99[1] = this;
+            __item97.parentValues = __item99;
+            __item97.root = this;
+            DataTemplate16.LoadTemplate = __item97.LoadDataTemplate;
+            Add("ListItemQuestionnaireTextOutput",
+DataTemplate16);
+            StaticResourceExtension1.Key = "QuestionnairePageHeaderTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item102 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item102.Key = (global::System.String)"QuestionnairePageHeaderTemplate";
+            __item102.Key = "QuestionnairePageHeaderTemplate";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item103 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item104 =
-__item103;
             global::System.Type __item105 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item106 =
-new object[0 +
-2];
+new object[2];
             __item106[0] = templateSelector;
-            __item106[1] = @__that__3;
+            __item106[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item107 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item106,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"QuestionnairePageHeaderTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "QuestionnairePageHeaderTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item108 =
-__item107;
-            __item104.Add(__item105,
-(object)__item107);
+this));
+            __item103.Add(__item105,
+__item107);
             __item103.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item108);
+__item107);
             __item103.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item108);
+__item107);
             __item103.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(449,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(449,
 58)));
             global::System.Object __item109 =
-__item102.ProvideValue((global::System.IServiceProvider)__item103);
+__item102.ProvideValue(__item103);
             templateSelector.QuestionnairePageHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item109;
-            StaticResourceExtension2.Key = (global::System.String)"BlockHeaderTemplate";
+            StaticResourceExtension2.Key = "BlockHeaderTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item110 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item110.Key = (global::System.String)"BlockHeaderTemplate";
+            __item110.Key = "BlockHeaderTemplate";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item111 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item112 =
-__item111;
             global::System.Type __item113 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item114 =
-new object[0 +
-2];
+new object[2];
             __item114[0] = templateSelector;
-            __item114[1] = @__that__3;
+            __item114[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item115 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item114,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"BlockHeaderTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "BlockHeaderTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item116 =
-__item115;
-            __item112.Add(__item113,
-(object)__item115);
+this));
+            __item111.Add(__item113,
+__item115);
             __item111.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item116);
+__item115);
             __item111.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item116);
+__item115);
             __item111.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(450,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(450,
 58)));
             global::System.Object __item117 =
-__item110.ProvideValue((global::System.IServiceProvider)__item111);
+__item110.ProvideValue(__item111);
             templateSelector.BlockHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item117;
-            StaticResourceExtension3.Key = (global::System.String)"ListItemQuestionnaireSequentialHeader";
+            StaticResourceExtension3.Key = "ListItemQuestionnaireSequentialHeader";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item118 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item118.Key = (global::System.String)"ListItemQuestionnaireSequentialHeader";
+            __item118.Key = "ListItemQuestionnaireSequentialHeader";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item119 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item120 =
-__item119;
             global::System.Type __item121 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item122 =
-new object[0 +
-2];
+new object[2];
             __item122[0] = templateSelector;
-            __item122[1] = @__that__3;
+            __item122[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item123 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item122,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"SequentialHeaderTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "SequentialHeaderTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item124 =
-__item123;
-            __item120.Add(__item121,
-(object)__item123);
+this));
+            __item119.Add(__item121,
+__item123);
             __item119.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item124);
+__item123);
             __item119.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item124);
+__item123);
             __item119.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(451,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(451,
 58)));
             global::System.Object __item125 =
-__item118.ProvideValue((global::System.IServiceProvider)__item119);
+__item118.ProvideValue(__item119);
             templateSelector.SequentialHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item125;
-            StaticResourceExtension4.Key = (global::System.String)"ListItemQuestionnaireSubsequentialHeader";
+            StaticResourceExtension4.Key = "ListItemQuestionnaireSubsequentialHeader";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item126 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item126.Key = (global::System.String)"ListItemQuestionnaireSubsequentialHeader";
+            __item126.Key = "ListItemQuestionnaireSubsequentialHeader";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item127 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item128 =
-__item127;
             global::System.Type __item129 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item130 =
-new object[0 +
-2];
+new object[2];
             __item130[0] = templateSelector;
-            __item130[1] = @__that__3;
+            __item130[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item131 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item130,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"SubSequentialHeaderTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "SubSequentialHeaderTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item132 =
-__item131;
-            __item128.Add(__item129,
-(object)__item131);
+this));
+            __item127.Add(__item129,
+__item131);
             __item127.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item132);
+__item131);
             __item127.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item132);
+__item131);
             __item127.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(452,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(452,
 58)));
             global::System.Object __item133 =
-__item126.ProvideValue((global::System.IServiceProvider)__item127);
+__item126.ProvideValue(__item127);
             templateSelector.SubSequentialHeaderTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item133;
-            StaticResourceExtension5.Key = (global::System.String)"ListItemQuestionnaireTextOutput";
+            StaticResourceExtension5.Key = "ListItemQuestionnaireTextOutput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item134 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item134.Key = (global::System.String)"ListItemQuestionnaireTextOutput";
+            __item134.Key = "ListItemQuestionnaireTextOutput";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item135 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item136 =
-__item135;
             global::System.Type __item137 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item138 =
-new object[0 +
-2];
+new object[2];
             __item138[0] = templateSelector;
-            __item138[1] = @__that__3;
+            __item138[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item139 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item138,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"TextOutputTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "TextOutputTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item140 =
-__item139;
-            __item136.Add(__item137,
-(object)__item139);
+this));
+            __item135.Add(__item137,
+__item139);
             __item135.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item140);
+__item139);
             __item135.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item140);
+__item139);
             __item135.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(454,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(454,
 58)));
             global::System.Object __item141 =
-__item134.ProvideValue((global::System.IServiceProvider)__item135);
+__item134.ProvideValue(__item135);
             templateSelector.TextOutputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item141;
-            StaticResourceExtension6.Key = (global::System.String)"ListItemQuestionnaireDateInput";
+            StaticResourceExtension6.Key = "ListItemQuestionnaireDateInput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item142 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item142.Key = (global::System.String)"ListItemQuestionnaireDateInput";
+            __item142.Key = "ListItemQuestionnaireDateInput";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item143 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item144 =
-__item143;
             global::System.Type __item145 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item146 =
-new object[0 +
-2];
+new object[2];
             __item146[0] = templateSelector;
-            __item146[1] = @__that__3;
+            __item146[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item147 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item146,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"DateInputTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "DateInputTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item148 =
-__item147;
-            __item144.Add(__item145,
-(object)__item147);
+this));
+            __item143.Add(__item145,
+__item147);
             __item143.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item148);
+__item147);
             __item143.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item148);
+__item147);
             __item143.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(456,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(456,
 58)));
             global::System.Object __item149 =
-__item142.ProvideValue((global::System.IServiceProvider)__item143);
+__item142.ProvideValue(__item143);
             templateSelector.DateInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item149;
-            StaticResourceExtension7.Key = (global::System.String)"ListItemQuestionnaireIntInput";
+            StaticResourceExtension7.Key = "ListItemQuestionnaireIntInput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item150 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item150.Key = (global::System.String)"ListItemQuestionnaireIntInput";
+            __item150.Key = "ListItemQuestionnaireIntInput";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item151 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item152 =
-__item151;
             global::System.Type __item153 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item154 =
-new object[0 +
-2];
+new object[2];
             __item154[0] = templateSelector;
-            __item154[1] = @__that__3;
+            __item154[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item155 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item154,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"IntInputTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "IntInputTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item156 =
-__item155;
-            __item152.Add(__item153,
-(object)__item155);
+this));
+            __item151.Add(__item153,
+__item155);
             __item151.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item156);
+__item155);
             __item151.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item156);
+__item155);
             __item151.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(457,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(457,
 58)));
             global::System.Object __item157 =
-__item150.ProvideValue((global::System.IServiceProvider)__item151);
+__item150.ProvideValue(__item151);
             templateSelector.IntInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item157;
-            StaticResourceExtension8.Key = (global::System.String)"ListItemQuestionnaireFloatInput";
+            StaticResourceExtension8.Key = "ListItemQuestionnaireFloatInput";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item158 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item158.Key = (global::System.String)"ListItemQuestionnaireFloatInput";
+            __item158.Key = "ListItemQuestionnaireFloatInput";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item159 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item160 =
-__item159;
             global::System.Type __item161 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item162 =
-new object[0 +
-2];
+new object[2];
             __item162[0] = templateSelector;
-            __item162[1] = @__that__3;
+            __item162[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item163 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item162,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"FloatInputTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "FloatInputTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item164 =
-__item163;
-            __item160.Add(__item161,
-(object)__item163);
+this));
+            __item159.Add(__item161,
+__item163);
             __item159.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item164);
+__item163);
             __item159.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item164);
+__item163);
             __item159.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(458,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(458,
 58)));
             global::System.Object __item165 =
-__item158.ProvideValue((global::System.IServiceProvider)__item159);
+__item158.ProvideValue(__item159);
             templateSelector.FloatInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item165;
-            StaticResourceExtension9.Key = (global::System.String)"RadioGroupTemplate";
+            StaticResourceExtension9.Key = "RadioGroupTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item166 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item166.Key = (global::System.String)"RadioGroupTemplate";
+            __item166.Key = "RadioGroupTemplate";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item167 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item168 =
-__item167;
             global::System.Type __item169 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item170 =
-new object[0 +
-2];
+new object[2];
             __item170[0] = templateSelector;
-            __item170[1] = @__that__3;
+            __item170[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item171 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item170,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"RadioButtonTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "RadioButtonTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item172 =
-__item171;
-            __item168.Add(__item169,
-(object)__item171);
+this));
+            __item167.Add(__item169,
+__item171);
             __item167.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item172);
+__item171);
             __item167.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item172);
+__item171);
             __item167.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(459,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(459,
 58)));
             global::System.Object __item173 =
-__item166.ProvideValue((global::System.IServiceProvider)__item167);
+__item166.ProvideValue(__item167);
             templateSelector.RadioButtonTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item173;
-            StaticResourceExtension10.Key = (global::System.String)"ListItemQuestionnaireCheckbox";
+            StaticResourceExtension10.Key = "ListItemQuestionnaireCheckbox";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item174 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item174.Key = (global::System.String)"ListItemQuestionnaireCheckbox";
+            __item174.Key = "ListItemQuestionnaireCheckbox";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item175 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item176 =
-__item175;
             global::System.Type __item177 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item178 =
-new object[0 +
-2];
+new object[2];
             __item178[0] = templateSelector;
-            __item178[1] = @__that__3;
+            __item178[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item179 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item178,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"SingleCheckboxTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "SingleCheckboxTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item180 =
-__item179;
-            __item176.Add(__item177,
-(object)__item179);
+this));
+            __item175.Add(__item177,
+__item179);
             __item175.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item180);
+__item179);
             __item175.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item180);
+__item179);
             __item175.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(460,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(460,
 58)));
             global::System.Object __item181 =
-__item174.ProvideValue((global::System.IServiceProvider)__item175);
+__item174.ProvideValue(__item175);
             templateSelector.SingleCheckboxTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item181;
-            StaticResourceExtension11.Key = (global::System.String)"ListItemQuestionnaireRadioText";
+            StaticResourceExtension11.Key = "ListItemQuestionnaireRadioText";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item182 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item182.Key = (global::System.String)"ListItemQuestionnaireRadioText";
+            __item182.Key = "ListItemQuestionnaireRadioText";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item183 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item184 =
-__item183;
             global::System.Type __item185 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item186 =
-new object[0 +
-2];
+new object[2];
             __item186[0] = templateSelector;
-            __item186[1] = @__that__3;
+            __item186[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item187 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item186,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"RadioAndTextInputTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "RadioAndTextInputTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item188 =
-__item187;
-            __item184.Add(__item185,
-(object)__item187);
+this));
+            __item183.Add(__item185,
+__item187);
             __item183.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item188);
+__item187);
             __item183.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item188);
+__item187);
             __item183.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(461,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(461,
 58)));
             global::System.Object __item189 =
-__item182.ProvideValue((global::System.IServiceProvider)__item183);
+__item182.ProvideValue(__item183);
             templateSelector.RadioAndTextInputTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item189;
-            StaticResourceExtension12.Key = (global::System.String)"TextInputSingleLineTemplate";
+            StaticResourceExtension12.Key = "TextInputSingleLineTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item190 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item190.Key = (global::System.String)"TextInputSingleLineTemplate";
+            __item190.Key = "TextInputSingleLineTemplate";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item191 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item192 =
-__item191;
             global::System.Type __item193 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item194 =
-new object[0 +
-2];
+new object[2];
             __item194[0] = templateSelector;
-            __item194[1] = @__that__3;
+            __item194[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item195 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item194,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"TextInputSinglelineTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "TextInputSinglelineTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item196 =
-__item195;
-            __item192.Add(__item193,
-(object)__item195);
+this));
+            __item191.Add(__item193,
+__item195);
             __item191.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item196);
+__item195);
             __item191.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item196);
+__item195);
             __item191.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(463,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(463,
 58)));
             global::System.Object __item197 =
-__item190.ProvideValue((global::System.IServiceProvider)__item191);
+__item190.ProvideValue(__item191);
             templateSelector.TextInputSinglelineTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item197;
-            StaticResourceExtension13.Key = (global::System.String)"TextInputMultilineTemplate";
+            StaticResourceExtension13.Key = "TextInputMultilineTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item198 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item198.Key = (global::System.String)"TextInputMultilineTemplate";
+            __item198.Key = "TextInputMultilineTemplate";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item199 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item200 =
-__item199;
             global::System.Type __item201 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item202 =
-new object[0 +
-2];
+new object[2];
             __item202[0] = templateSelector;
-            __item202[1] = @__that__3;
+            __item202[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item203 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item202,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"TextInputMultilineTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "TextInputMultilineTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item204 =
-__item203;
-            __item200.Add(__item201,
-(object)__item203);
+this));
+            __item199.Add(__item201,
+__item203);
             __item199.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item204);
+__item203);
             __item199.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item204);
+__item203);
             __item199.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(464,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(464,
 58)));
             global::System.Object __item205 =
-__item198.ProvideValue((global::System.IServiceProvider)__item199);
+__item198.ProvideValue(__item199);
             templateSelector.TextInputMultilineTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item205;
-            StaticResourceExtension14.Key = (global::System.String)"MissingQuestionTemplate";
+            StaticResourceExtension14.Key = "MissingQuestionTemplate";
             global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension __item206 =
 (new global::Microsoft.Maui.Controls.Xaml.StaticResourceExtension());
-            __item206.Key = (global::System.String)"MissingQuestionTemplate";
+            __item206.Key = "MissingQuestionTemplate";
             global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item207 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider());
-            global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __item208 =
-__item207;
             global::System.Type __item209 =
 typeof(global::Microsoft.Maui.Controls.Xaml.IProvideValueTarget);
             object[] __item210 =
-new object[0 +
-2];
+new object[2];
             __item210[0] = templateSelector;
-            __item210[1] = @__that__3;
+            __item210[1] = this;
             global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider __item211 =
 (new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(__item210,
-(object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), (global::System.String)"MissingQuestionTemplate"),
+global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof(global::BelviNix.DataTemplateSelectors.QuestionnaireTemplateSelector), "MissingQuestionTemplate"),
 new global::Microsoft.Maui.Controls.Internals.INameScope[]
 {
 scope0,
 scope0,
 scope0},
-(object)@__that__3));
-            global::System.Object __item212 =
-__item211;
-            __item208.Add(__item209,
-(object)__item211);
+this));
+            __item207.Add(__item209,
+__item211);
             __item207.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IReferenceProvider),
-__item212);
+__item211);
             __item207.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IRootObjectProvider),
-__item212);
+__item211);
             __item207.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider),
-(object)new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider((global::System.Xml.IXmlLineInfo)new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(466,
+new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(466,
 58)));
             global::System.Object __item213 =
-__item206.ProvideValue((global::System.IServiceProvider)__item207);
+__item206.ProvideValue(__item207);
             templateSelector.MissingQuestionTemplate =
 (global::Microsoft.Maui.Controls.DataTemplate)__item213;
-            @__that__3.Add((global::System.String)"QuestionnaireTemplateSelector",
-(object)templateSelector);
+            Add("QuestionnaireTemplateSelector",
+templateSelector);
         }
     }
 }
