@@ -51,10 +51,10 @@ public class PlatformSafeAreaMarginEffect : PlatformEffect
             // Zero means the resource was not found, which is treated as no notch.
             if (resourceId > 0)
             {
-                var Height = Application.Context.Resources.GetDimensionPixelSize(resourceId);
+                var height = Application.Context.Resources.GetDimensionPixelSize(resourceId);
                 // Compared in dp, not pixels: on a density of 3, a 72 px bar is 24 dp and counts
                 // as no notch; 90 px is 30 dp and does.
-                if (PxToDp(Height) > DEFAULT_STATUS_BAR_HEIGHT)
+                if (PxToDp(height) > DEFAULT_STATUS_BAR_HEIGHT)
                 {
                     return true;
                 }

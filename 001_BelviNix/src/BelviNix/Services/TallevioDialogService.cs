@@ -82,8 +82,7 @@ public class TallevioDialogService : BaseDialogService, ITallevioDialogService
 
     public async Task ShowToast(string message)
     {
-        var durration = ToastDuration.Short;
-        await base.ShowToast(message, durration);
+        await base.ShowToast(message, ToastDuration.Short);
     }
 
     /// <summary>

@@ -9,8 +9,7 @@ public class CustomShellRenderer : ShellRenderer
 {
     protected override IShellToolbarTracker CreateTrackerForToolbar(Toolbar toolbar)
     {
-        var renderer = base.CreateTrackerForToolbar(toolbar);
-        return renderer;
+        return base.CreateTrackerForToolbar(toolbar);
     }
 
     /// <summary>

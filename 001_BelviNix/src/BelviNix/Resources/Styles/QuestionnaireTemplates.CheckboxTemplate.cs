@@ -14,7 +14,7 @@ namespace BelviNix.Resources.Styles
     {
         private sealed partial class CheckboxTemplate
         {
-            // CheckboxItemTemplate: title, checkbox with hint, validation error.
+            // ListItemQuestionnaireCheckbox: title, checkbox with hint, validation error.
             internal object LoadDataTemplate()
             {
                 var container = new VerticalStackLayout();
@@ -115,14 +115,12 @@ namespace BelviNix.Resources.Styles
 
             private static ValidationError GetError(QuestionnaireSingleCheckbox question)
             {
-                // Error is declared on BaseTallevioQuestion<bool>, so the question is cast to that base
-                // before reading or writing it.
-                return ((BaseTallevioQuestion<bool>)question).Error;
+                return question.Error;
             }
 
             private static void SetError(QuestionnaireSingleCheckbox question, ValidationError error)
             {
-                ((BaseTallevioQuestion<bool>)question).Error = error;
+                question.Error = error;
             }
         }
     }

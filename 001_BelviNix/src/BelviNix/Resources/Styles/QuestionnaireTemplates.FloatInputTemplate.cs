@@ -20,15 +20,15 @@ public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.Re
             // messages together when the question is not editable.
             verticalStackLayout.SetBinding(VisualElement.IsEnabledProperty, nameof(QuestionnaireFloatInput.IsEditable));
 
-            Label label = new Label();
-            label.SetBinding(Label.TextProperty, nameof(QuestionnaireFloatInput.Title));
-            label.SetValue(VisualElement.StyleProperty, FindResource("QuestionTitleLabelStyle"));
-            verticalStackLayout.Children.Add(label);
+            Label titleLabel = new Label();
+            titleLabel.SetBinding(Label.TextProperty, nameof(QuestionnaireFloatInput.Title));
+            titleLabel.SetValue(VisualElement.StyleProperty, FindResource("QuestionTitleLabelStyle"));
+            verticalStackLayout.Children.Add(titleLabel);
 
-            Label label2 = new Label();
-            label2.SetBinding(Label.TextProperty, nameof(QuestionnaireFloatInput.Hint));
-            label2.SetValue(VisualElement.StyleProperty, FindResource("QuestionDescription"));
-            verticalStackLayout.Children.Add(label2);
+            Label hintLabel = new Label();
+            hintLabel.SetBinding(Label.TextProperty, nameof(QuestionnaireFloatInput.Hint));
+            hintLabel.SetValue(VisualElement.StyleProperty, FindResource("QuestionDescription"));
+            verticalStackLayout.Children.Add(hintLabel);
 
             TextField textField = new TextField();
             textField.SetBinding(TextField.TextProperty, nameof(QuestionnaireFloatInput.Value));
@@ -38,27 +38,27 @@ public partial class QuestionnaireTemplates : global::Microsoft.Maui.Controls.Re
             textField.SetValue(TextField.ReturnTypeProperty, ReturnType.Done);
             verticalStackLayout.Children.Add(textField);
 
-            Label label3 = new Label();
-            label3.SetBinding(Label.TextProperty, new Binding(nameof(QuestionnaireFloatInput.Error), converter: new ValidationErrorToStringConverter()));
-            label3.SetValue(VisualElement.StyleProperty, FindResource("QuestionError"));
-            // Visibility is bound separately from the text, so the label takes no space while
+            Label errorLabel = new Label();
+            errorLabel.SetBinding(Label.TextProperty, new Binding(nameof(QuestionnaireFloatInput.Error), converter: new ValidationErrorToStringConverter()));
+            errorLabel.SetValue(VisualElement.StyleProperty, FindResource("QuestionError"));
+            // Visibility is bound separately from the text, so the titleLabel takes no space while
             // Error is empty.
-            label3.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(QuestionnaireFloatInput.Error), converter: new StringNotEmptyConverter()));
-            verticalStackLayout.Children.Add(label3);
+            errorLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(QuestionnaireFloatInput.Error), converter: new StringNotEmptyConverter()));
+            verticalStackLayout.Children.Add(errorLabel);
 
-            Label label4 = new Label();
-            label4.SetBinding(Label.TextProperty, new Binding(nameof(QuestionnaireFloatInput.Warning), converter: new ValidationErrorToStringConverter()));
-            label4.SetValue(VisualElement.StyleProperty, FindResource("QuestionWarning"));
-            // Same pattern as the error label: the warning only shows when Warning is non-empty.
-            label4.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(QuestionnaireFloatInput.Warning), converter: new StringNotEmptyConverter()));
-            verticalStackLayout.Children.Add(label4);
+            Label warningLabel = new Label();
+            warningLabel.SetBinding(Label.TextProperty, new Binding(nameof(QuestionnaireFloatInput.Warning), converter: new ValidationErrorToStringConverter()));
+            warningLabel.SetValue(VisualElement.StyleProperty, FindResource("QuestionWarning"));
+            // Same pattern as the error titleLabel: the warning only shows when Warning is non-empty.
+            warningLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(QuestionnaireFloatInput.Warning), converter: new StringNotEmptyConverter()));
+            verticalStackLayout.Children.Add(warningLabel);
 
             return verticalStackLayout;
         }
 
         /// <summary>
         /// Looks in this dictionary first, then in the application resources; a missing key yields
-        /// null, which leaves that label unstyled instead of throwing.
+        /// null, which leaves that titleLabel unstyled instead of throwing.
         /// </summary>
         private object FindResource(string key) {
             object value;
