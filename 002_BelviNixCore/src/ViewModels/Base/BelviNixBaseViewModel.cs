@@ -12,10 +12,10 @@ public class BelviNixBaseViewModel : BaseViewModel
     protected ITallevioDialogService DialogService { get; set; }
     public ILogger Log { get; set; }
 
-    public BelviNixBaseViewModel(ITallevioDialogService shcDialogService)
+    public BelviNixBaseViewModel(ITallevioDialogService dialogService)
     {
         Log = TallevioLoggingService.Instance;
-        DialogService = shcDialogService;
+        DialogService = dialogService;
         PropertyChanged += BaseViewModel_PropertyChanged;
     }
 
