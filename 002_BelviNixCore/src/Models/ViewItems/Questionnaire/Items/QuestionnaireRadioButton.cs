@@ -55,7 +55,7 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
 
         // Fills GroupName, Items and the loaded selection before the constructor returns, so a save
         // right after loading keeps the stored answer.
-        InitializeAsync();
+        Initialize();
 
         if (RawQuestion.Muss)
         {
@@ -63,7 +63,7 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
         }
     }
 
-    private void InitializeAsync()
+    private void Initialize()
     {
         // Must be set before the items are filled, because each item copies the group name.
         GroupName = $"{_rawQuestion.Id}_{_rawAnswer.Version}_group";
