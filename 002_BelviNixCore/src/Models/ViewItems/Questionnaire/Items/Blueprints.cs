@@ -378,10 +378,10 @@ public static class Blueprints
         // is not touched.
         if (string.IsNullOrWhiteSpace(a.Extension1))
         {
-            Client player = param.Patient;
+            Client patient = param.Patient;
             // Produces text shaped like "<Lastname> , <Firstname>", with a space before and after
             // the comma.
-            a.Extension1 = player.Lastname + " , " + player.Firstname;
+            a.Extension1 = patient.Lastname + " , " + patient.Firstname;
         }
         
         return new QuestionnaireTextInput.Blueprint(false, 0);
@@ -397,8 +397,8 @@ public static class Blueprints
         // prefilled value is the one kept.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Wert = player.Firstname;
+            Client patient = param.Patient;
+            a.Wert = patient.Firstname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -417,8 +417,8 @@ public static class Blueprints
         // Same rule as FirstName, using the patient's last name.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Wert = player.Lastname;
+            Client patient = param.Patient;
+            a.Wert = patient.Lastname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -437,8 +437,8 @@ public static class Blueprints
         // The emptiness check looks at Wert while the value is written to Extension1.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Extension1 = player.Firstname;
+            Client patient = param.Patient;
+            a.Extension1 = patient.Firstname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -457,8 +457,8 @@ public static class Blueprints
         // The emptiness check looks at Wert while the value is written to Extension1.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Extension1 = player.Lastname;
+            Client patient = param.Patient;
+            a.Extension1 = patient.Lastname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -478,8 +478,8 @@ public static class Blueprints
         // kept.
         if (string.IsNullOrWhiteSpace(a.Extension1))
         {
-            Client player = param.Patient;
-            a.Extension1 = player.Lastname;
+            Client patient = param.Patient;
+            a.Extension1 = patient.Lastname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
