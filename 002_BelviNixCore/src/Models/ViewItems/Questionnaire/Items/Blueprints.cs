@@ -2,6 +2,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using BelviNix.Core.Enums;
 using BelviNix.Core.Exceptions;
+using BelviNix.Core.Helpers;
 using BelviNix.Core.Localization;
 using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
@@ -38,7 +39,7 @@ public static class Blueprints
         // loaded is kept each time the question is prepared again.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            a.Wert = now.ToString("dd.M.yyyy HH:mm");
+            a.Wert = now.ToString(RaiConstants.TallevioDateTimeFormat);
         }
 
         return new QuestionnaireDateInput.Blueprint();
