@@ -45,19 +45,19 @@ public class FallbackQuestionPreparer : IQuestionPreparer
         // 1, 2 and 4 each map to one input kind.
         switch (rawQuestion.Fragetyp)
         {
-            case 0:
+            case QuestionType.ShortFreeText:
                 return new List<IQuestionnaireEntryBlueprint>
                 { new QuestionnaireTextInput.Blueprint(false, 0) };
-            case 3:
+            case QuestionType.TextInput:
                 return new List<IQuestionnaireEntryBlueprint>
                 { new QuestionnaireTextInput.Blueprint(true, 0) };
-            case 1:
+            case QuestionType.Integer:
                 return new List<IQuestionnaireEntryBlueprint>
                 { new QuestionnaireRadioButton.Blueprint() };
-            case 2:
+            case QuestionType.FloatingPoint:
                 return new List<IQuestionnaireEntryBlueprint>
                 { new QuestionnaireFloatInput.Blueprint() };
-            case 4:
+            case QuestionType.Checkbox:
                 return new List<IQuestionnaireEntryBlueprint>
                 { new QuestionnaireSingleCheckbox.Blueprint() };
             // Unknown types are logged and end in null rather than an empty list, so a caller can

@@ -11,6 +11,6 @@ public class CheckboxAndTextQuestionMatcher : IQuestionMatcher
 {
     public bool Matches(BasisFrage rawQuestion)
     {
-        return rawQuestion.GetContentType() == ContentType.RasterAndText && rawQuestion.Fragetyp == 4;
+        return rawQuestion.GetContentType() == ContentType.RasterAndText && rawQuestion.Fragetyp == QuestionType.Checkbox;
     }
 }

@@ -18,7 +18,7 @@ public class DetailedDefinitionMatcher : IQuestionMatcher
     public bool Matches(BasisFrage rawQuestion)
     {
         bool icodeEndsWithI = rawQuestion.Item?.EndsWith("I") ?? false;
-        bool typeIsText = rawQuestion.Fragetyp.HasValue && rawQuestion.Fragetyp.Value == 3;
+        bool typeIsText = rawQuestion.Fragetyp.HasValue && rawQuestion.Fragetyp.Value == QuestionType.TextInput;
 
         return icodeEndsWithI && typeIsText;
     }

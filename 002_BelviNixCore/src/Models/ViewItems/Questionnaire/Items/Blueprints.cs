@@ -109,7 +109,7 @@ public static class Blueprints
         // when it is created.
         return q.Fragetyp switch
         {
-            1 => new QuestionnaireIntInput.Blueprint
+            QuestionType.Integer => new QuestionnaireIntInput.Blueprint
             {
                 ParsedWarningValidators = [
                     new BetweenValidator(
@@ -119,7 +119,7 @@ public static class Blueprints
                         errorKey)
                 ]
             },
-            2 => new QuestionnaireFloatInput.Blueprint
+            QuestionType.FloatingPoint => new QuestionnaireFloatInput.Blueprint
             {
                 ParsedWarningValidators = [
                     new BetweenValidatorFloat(
