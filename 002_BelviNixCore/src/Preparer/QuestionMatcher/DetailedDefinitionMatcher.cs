@@ -1,4 +1,5 @@
 using BelviNix.Core.Extensions;
+using BelviNix.Core.Helpers;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using System;
 
@@ -17,7 +18,7 @@ public class DetailedDefinitionMatcher : IQuestionMatcher
 
     public bool Matches(BasisFrage rawQuestion)
     {
-        bool icodeEndsWithI = rawQuestion.Item?.EndsWith("I") ?? false;
+        bool icodeEndsWithI = rawQuestion.Item?.EndsWith(RaiConstants.Questionnaire.ItemEndingForDetailedDefinition) ?? false;
         bool typeIsText = rawQuestion.Fragetyp.HasValue && rawQuestion.Fragetyp.Value == QuestionType.TextInput;
 
         return icodeEndsWithI && typeIsText;
