@@ -18,9 +18,9 @@ public class DetailedDefinitionMatcher : IQuestionMatcher
 
     public bool Matches(BasisFrage rawQuestion)
     {
-        bool icodeEndsWithI = rawQuestion.Item?.EndsWith(RaiConstants.Questionnaire.ItemEndingForDetailedDefinition) ?? false;
+        bool itemEndsWithI = rawQuestion.Item?.EndsWith(RaiConstants.Questionnaire.ItemEndingForDetailedDefinition) ?? false;
         bool typeIsText = rawQuestion.Fragetyp.HasValue && rawQuestion.Fragetyp.Value == QuestionType.TextInput;
 
-        return icodeEndsWithI && typeIsText;
+        return itemEndsWithI && typeIsText;
     }
 }
