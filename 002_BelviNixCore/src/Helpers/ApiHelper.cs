@@ -12,30 +12,30 @@ namespace BelviNix.Core.Helpers
             switch (api)
             {
                 case Api.Sync:
-                    return "/index.php?TALLEVIOMobile/2_1/sync";
+                    return API_BASE + "sync";
                 case Api.SyncFull:
-                    return "/index.php?TALLEVIOMobile/2_1/sync&full";
+                    return API_BASE + "sync&full";
                 case Api.ConfirmSync:
-                    return "/index.php?TALLEVIOMobile/2_1/sync&token=";
+                    return API_BASE + "sync&token=";
                 case Api.Auth:
-                    return "/index.php?TALLEVIOMobile/2_1/auth";
+                    return API_BASE + "auth";
                 case Api.AuthCheckUser:
-                    return "/index.php?TALLEVIOMobile/2_1/auth&check_user";
+                    return API_BASE + "auth&check_user";
                 case Api.Files:
                 case Api.FileUpload:
-                    return "/index.php?TALLEVIOMobile/2_1/files";
+                    return API_BASE + "files";
                 case Api.ProgressPictures:
-                    return "/index.php?TALLEVIOMobile/2_1/progressPictures";
+                    return API_BASE + "progressPictures";
                 case Api.SetPushToken:
-                    return "/index.php?TALLEVIOMobile/2_1/auth&set_push_token";
+                    return API_BASE + "auth&set_push_token";
                 case Api.SetPush:
-                    return "/index.php?TALLEVIOMobile/2_1/auth&set_push";
+                    return API_BASE + "auth&set_push";
                 case Api.GetPush:
-                    return "/index.php?TALLEVIOMobile/2_1/auth&get_push_all";
+                    return API_BASE + "auth&get_push_all";
                 case Api.MarkByStaffId:
-                    return "/index.php?TALLEVIOMobile/2_1/auth&mark_push_as_synced_by_staff_id";
+                    return API_BASE + "auth&mark_push_as_synced_by_staff_id";
                 case Api.MarkByMessageId:
-                    return "/index.php?TALLEVIOMobile/2_1/auth&mark_push_as_synced_by_message_id";
+                    return API_BASE + "auth&mark_push_as_synced_by_message_id";
                 default:
                     throw new NotImplementedException();
             }
