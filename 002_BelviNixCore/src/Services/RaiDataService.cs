@@ -110,7 +110,7 @@ public class RaiDataService : BaseService, IRaiDataService
 
          // The id sequences are lazy, so they are evaluated again for each stored row during the
          // Contains check.
-         var newDataListIdsToRemove = newDataList.Where(d => d.Codtr == "3").Select(d => d.GetId());
+         var newDataListIdsToRemove = newDataList.Where(d => d.Codtr == TransferCode.Normal.DELETE).Select(d => d.GetId());
          newDataListIdsToRemove = newDataListIdsToRemove.Concat(availableIds.Except(newDataIds));
 
          var dataToBeDeleteFromClients = dataToCheck.Where(i => newDataListIdsToRemove.Contains(i.GetId()));
@@ -122,7 +122,7 @@ public class RaiDataService : BaseService, IRaiDataService
 
          // Rows marked "3" are taken out of the list after deletion so that the REPLACE does not
          // write them back.
-         newDataList.RemoveAll(d => d.Codtr == "3");
+         newDataList.RemoveAll(d => d.Codtr == TransferCode.Normal.DELETE);
       }
 
       var type    = typeof(T);
@@ -231,7 +231,7 @@ public class RaiDataService : BaseService, IRaiDataService
    private Task<List<T>> LoadData<T>() where T : BasisAbklaerung, new()
    {
       // Only answers with Codtr "4" are gathered for upload.
-      return _databaseService.GetTable<T>().Where(answer => answer.Codtr == "4").ToListAsync();
+      return _databaseService.GetTable<T>().Where(answer => answer.Codtr == TransferCode.Questionnaire.COMPLETE_AND_READY_TO_SYNC).ToListAsync();
    }
 
    /// <summary>

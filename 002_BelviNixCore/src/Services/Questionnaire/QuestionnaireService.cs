@@ -7,6 +7,7 @@ using BelviNix.Core.Extensions;
 using BelviNix.Core.Helpers;
 using BelviNix.Core.Interfaces;
 using BelviNix.Core.Models;
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Services.Base;
@@ -222,8 +223,8 @@ public class QuestionnaireService :
 		answer.Erdat ??= now;
 		// Codtr "4" marks the answer complete, "2" still in progress.
 		answer.Codtr = doComplete
-			? "4"
-			: "2";
+			? TransferCode.Questionnaire.COMPLETE_AND_READY_TO_SYNC
+			: TransferCode.Questionnaire.EDITING;
 		answer.Patientennummer = parameter.PatientId;
 		// With no current staff, Aenid keeps its previous value, and ValidateAnswer fails if that
 		// is 0.

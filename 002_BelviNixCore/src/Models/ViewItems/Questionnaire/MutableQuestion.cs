@@ -1,4 +1,5 @@
 using BelviNix.Core.Helpers;
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
@@ -14,7 +15,7 @@ public abstract class MutableQuestion<TValue> : BaseTallevioQuestion<TValue>, IT
     /// <summary>
     /// Editable unless the stored answer's Codtr is "0".
     /// </summary>
-    public bool              IsEditable => RawAnswer.Codtr != "0";
+    public bool              IsEditable => RawAnswer.Codtr != TransferCode.Questionnaire.LOCKED;
     public BasisFrage        RawQuestion { get; }
     public BasisAbklaerung   RawAnswer { get; }
     public AnswerSource      Source { get; set; }

@@ -1,3 +1,4 @@
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Items;
 using BelviNix.Core.Preparer.QuestionMatcher;
@@ -30,7 +31,7 @@ public class TallevioQuestionnaire : BaseQuestionnaire
         
         var lastAnswerCode = lastField.RawAnswer.Codtr;
         // Only Codtr "1" or "4" counts as finished; any other code, including null, does not.
-        return lastAnswerCode is "1" or "4";
+        return lastAnswerCode is TransferCode.Questionnaire.COMPLETE or TransferCode.Questionnaire.COMPLETE_AND_READY_TO_SYNC;
     }
     
     /// <summary>

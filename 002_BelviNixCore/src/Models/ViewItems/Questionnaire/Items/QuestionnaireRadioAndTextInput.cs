@@ -6,6 +6,7 @@ using CommunityToolkit.Mvvm.Input;
 using BelviNix.Core.Exceptions;
 using BelviNix.Core.Extensions;
 using BelviNix.Core.Localization;
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Validators;
@@ -32,7 +33,7 @@ public partial class QuestionnaireRadioAndTextInput : MutableQuestion<string>
 
     public string Description => "";
 
-    public bool IsEditable => RawAnswer.Codtr != "0";
+    public bool IsEditable => RawAnswer.Codtr != TransferCode.Questionnaire.LOCKED;
 
     public int ShowTextFieldIf { get; }
 

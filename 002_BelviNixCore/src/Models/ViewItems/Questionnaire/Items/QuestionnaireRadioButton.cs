@@ -9,6 +9,7 @@ using TALLEVIOMobile.Infrastructure.Services;
 using BelviNix.Core.Exceptions;
 using BelviNix.Core.Extensions;
 using BelviNix.Core.Localization;
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Validators;
@@ -32,7 +33,7 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
     
     public bool ShowDeleteButton => !RawQuestion.Muss;
     
-    public bool IsEditable => RawAnswer.Codtr != "0";
+    public bool IsEditable => RawAnswer.Codtr != TransferCode.Questionnaire.LOCKED;
 
     [ObservableProperty] private ObservableCollection<QuestionnaireRadioButtonItem> _items = new();
 

@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using BelviNix.Core.Extensions;
 using BelviNix.Core.Helpers;
 using BelviNix.Core.Localization;
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Validators;
@@ -21,7 +22,7 @@ namespace BelviNix.Core.Models.ViewItems.Questionnaire.Items
         /// <summary>
         /// An answer whose Codtr is "0" is locked and read-only.
         /// </summary>
-        public bool IsEditable => RawAnswer.Codtr != "0";
+        public bool IsEditable => RawAnswer.Codtr != TransferCode.Questionnaire.LOCKED;
 
         public QuestionnaireSingleCheckbox(
             BasisFrage rawQuestion,

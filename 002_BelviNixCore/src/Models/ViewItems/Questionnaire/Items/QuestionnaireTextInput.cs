@@ -1,6 +1,7 @@
 using BelviNix.Core.Extensions;
 using BelviNix.Core.Helpers;
 using BelviNix.Core.Localization;
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Validators;
@@ -12,7 +13,7 @@ public class QuestionnaireTextInput : MutableQuestion<string>
     /// <summary>
     /// An answer whose Codtr is "0" stays read-only even when the blueprint allowed editing.
     /// </summary>
-    public bool IsEditable => RawAnswer.Codtr != "0" && Editable;
+    public bool IsEditable => RawAnswer.Codtr != TransferCode.Questionnaire.LOCKED && Editable;
 
     public bool IsMandatory = true;
 
