@@ -12,7 +12,6 @@ using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Services.Base;
 using BelviNix.Core.Services.Questionnaire.Queries;
-using BelviNix.Core.Services.Questionnaire.Queries;
 using SQLite;
 
 namespace BelviNix.Core.Services.Questionnaire;
