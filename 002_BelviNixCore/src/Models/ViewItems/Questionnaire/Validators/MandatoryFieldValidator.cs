@@ -17,7 +17,7 @@ class MandatoryFieldValidator<TValue> : IValueValidator<TValue>
     public ValidationError Validate(TValue value)
     {
         if (value == null) return new ValidationError(ErrorKey, "");
-        if ((value as string) is string sValue && string.IsNullOrEmpty(sValue)) return new ValidationError(ErrorKey, "");
+        if (value is string sValue && string.IsNullOrEmpty(sValue)) return new ValidationError(ErrorKey, "");
         
         return null;
     }
