@@ -66,20 +66,20 @@ public class QuestionnaireFetchFinishedAnswersQuery : IQuery<List<BasisAbklaerun
     /// </summary>
     private static string GetQuery(TableMapping mapping)
     {
-        var column1 = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Codtr));
-        var column2 = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Pos));
+        var codtrColumn = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Codtr));
+        var posColumn = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Pos));
 
         return
             $"""
             select * from {mapping.TableName}
             where {mapping.PropertyToColumnName(nameof(BasisAbklaerung.Patientennummer))} = ?
             	and (
-            		{column1} = '1'
+            		{codtrColumn} = '1'
             		or
-            		{column1} = '4'
+            		{codtrColumn} = '4'
             		)
             group by {mapping.PropertyToColumnName(nameof(BasisAbklaerung.Frage_Id))}
-            -- having {column2} = max({column2})
+            -- having {posColumn} = max({posColumn})
             """;
     }
 }

@@ -66,14 +66,14 @@ public class QuestionnaireFetchLockedAnswersQuery : IQuery<RawQuestionnaireAnswe
     /// </summary>
     private static string GetQuery(TableMapping mapping)
     {
-        var column1 = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Codtr));
-        var column2 = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Pos));
+        var codtrColumn = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Codtr));
+        var posColumn = mapping.PropertyToColumnName(nameof(BasisAbklaerung.Pos));
         
         return 
             $"""
             select * from {mapping.TableName}
             where {mapping.PropertyToColumnName(nameof(BasisAbklaerung.Patientennummer))} = ?
-            	and {column1} = '0'
+            	and {codtrColumn} = '0'
             group by {mapping.PropertyToColumnName(nameof(BasisAbklaerung.Frage_Id))}
             having {mapping.PropertyToColumnName(nameof(BasisAbklaerung.Datum))} = max({mapping.PropertyToColumnName(nameof(BasisAbklaerung.Datum))})
             """;
