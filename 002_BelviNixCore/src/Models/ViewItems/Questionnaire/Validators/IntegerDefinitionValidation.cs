@@ -23,7 +23,6 @@ class IntegerDefinitionValidation : IValueValidator<string>
         if(IsEmptyValueValid && string.IsNullOrEmpty(value)) return null;
         if (!string.IsNullOrEmpty(value))
         {
-            string s;
             // Any input longer than one character is rejected, with the length minus one as the
             // argument.
             if (value.Length > 1)
@@ -33,7 +32,7 @@ class IntegerDefinitionValidation : IValueValidator<string>
             }
             else
             {
-                s = string.Concat(value.Where(c => IsAnyOf(c, AcceptedValues) == false));
+                var s = string.Concat(value.Where(c => IsAnyOf(c, AcceptedValues) == false));
                 return s.Length == 0 ? null : new ValidationError(ErrorKey, s);
             }
         }
