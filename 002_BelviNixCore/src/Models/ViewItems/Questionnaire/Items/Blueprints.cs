@@ -2,6 +2,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using BelviNix.Core.Enums;
 using BelviNix.Core.Exceptions;
+using BelviNix.Core.Helpers;
 using BelviNix.Core.Localization;
 using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
@@ -38,7 +39,7 @@ public static class Blueprints
         // loaded is kept each time the question is prepared again.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            a.Wert = now.ToString("dd.M.yyyy HH:mm");
+            a.Wert = now.ToString(RaiConstants.TallevioDateTimeFormat);
         }
 
         return new QuestionnaireDateInput.Blueprint();
@@ -108,7 +109,7 @@ public static class Blueprints
         // when it is created.
         return q.Fragetyp switch
         {
-            1 => new QuestionnaireIntInput.Blueprint
+            QuestionType.Integer => new QuestionnaireIntInput.Blueprint
             {
                 ParsedWarningValidators = [
                     new BetweenValidator(
@@ -118,7 +119,7 @@ public static class Blueprints
                         errorKey)
                 ]
             },
-            2 => new QuestionnaireFloatInput.Blueprint
+            QuestionType.FloatingPoint => new QuestionnaireFloatInput.Blueprint
             {
                 ParsedWarningValidators = [
                     new BetweenValidatorFloat(
@@ -378,10 +379,10 @@ public static class Blueprints
         // is not touched.
         if (string.IsNullOrWhiteSpace(a.Extension1))
         {
-            Client player = param.Patient;
+            Client patient = param.Patient;
             // Produces text shaped like "<Lastname> , <Firstname>", with a space before and after
             // the comma.
-            a.Extension1 = player.Lastname + " , " + player.Firstname;
+            a.Extension1 = patient.Lastname + " , " + patient.Firstname;
         }
         
         return new QuestionnaireTextInput.Blueprint(false, 0);
@@ -397,8 +398,8 @@ public static class Blueprints
         // prefilled value is the one kept.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Wert = player.Firstname;
+            Client patient = param.Patient;
+            a.Wert = patient.Firstname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -417,8 +418,8 @@ public static class Blueprints
         // Same rule as FirstName, using the patient's last name.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Wert = player.Lastname;
+            Client patient = param.Patient;
+            a.Wert = patient.Lastname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -437,8 +438,8 @@ public static class Blueprints
         // The emptiness check looks at Wert while the value is written to Extension1.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Extension1 = player.Firstname;
+            Client patient = param.Patient;
+            a.Extension1 = patient.Firstname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -457,8 +458,8 @@ public static class Blueprints
         // The emptiness check looks at Wert while the value is written to Extension1.
         if (string.IsNullOrWhiteSpace(a.Wert))
         {
-            Client player = param.Patient;
-            a.Extension1 = player.Lastname;
+            Client patient = param.Patient;
+            a.Extension1 = patient.Lastname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)
@@ -478,8 +479,8 @@ public static class Blueprints
         // kept.
         if (string.IsNullOrWhiteSpace(a.Extension1))
         {
-            Client player = param.Patient;
-            a.Extension1 = player.Lastname;
+            Client patient = param.Patient;
+            a.Extension1 = patient.Lastname;
         }
 
         return new QuestionnaireTextInput.Blueprint(false, 0)

@@ -9,6 +9,7 @@ using TALLEVIOMobile.Infrastructure.Services;
 using BelviNix.Core.Exceptions;
 using BelviNix.Core.Extensions;
 using BelviNix.Core.Localization;
+using BelviNix.Core.Models.Database;
 using BelviNix.Core.Models.Database.User.Questionnaire;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Base;
 using BelviNix.Core.Models.ViewItems.Questionnaire.Validators;
@@ -32,7 +33,7 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
     
     public bool ShowDeleteButton => !RawQuestion.Muss;
     
-    public bool IsEditable => RawAnswer.Codtr != "0";
+    public bool IsEditable => RawAnswer.Codtr != TransferCode.Questionnaire.LOCKED;
 
     [ObservableProperty] private ObservableCollection<QuestionnaireRadioButtonItem> _items = new();
 
@@ -55,7 +56,7 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
 
         // Fills GroupName, Items and the loaded selection before the constructor returns, so a save
         // right after loading keeps the stored answer.
-        InitializeAsync();
+        Initialize();
 
         if (RawQuestion.Muss)
         {
@@ -63,7 +64,7 @@ public partial class QuestionnaireRadioButton : MutableQuestion<string>
         }
     }
 
-    private void InitializeAsync()
+    private void Initialize()
     {
         // Must be set before the items are filled, because each item copies the group name.
         GroupName = $"{_rawQuestion.Id}_{_rawAnswer.Version}_group";
